@@ -1,0 +1,142 @@
+using Sunny.UI;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using SeldaTec.MapBasic;
+using SeldaTec.MapBasic.Conditions;
+
+namespace SeldaTec.MapTools.Conditions.Statistics
+{
+    /// <summary>
+    /// 按定位描述统计
+    /// </summary>
+    public class GXDZMSStatistics : ConditionPanel
+    {
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public GXDZMSStatistics()
+        {
+            ConditionPanelName = "按管线的所在位置统计";
+            SetSize(200, 400);
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 初始化窗体
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnLoad(EventArgs e)
+        {
+            // Without a dzms field the list stays empty, so Do returns only the label column and
+            // two empty rows.
+            if (!ComsStatic.HasField(ComsStatic.gsGuanXian, "dzms"))
+            {
+                UIMessageTip.ShowError("当前矢量数据集没有管径信息", 1000, false, null, false);
+                return;
+            }
+            // The checkable values come from the dzms field of the pipe dataset.
+            ComsStatic.BindDataTableOnCheckedListBox(ComsStatic.gsGuanXian, clb, "dzms");
+        }
+        /// <summary>
+        /// 面板关闭时的操作
+        /// </summary>
+        /// <param name="dockPanel"></param>
+        public override object Do(DockPanel dockPanel = null)
+        {
+            // Each checked location becomes one column, named by its own text, in the order the
+            // list reports it.
+            List<string> list = new List<string>();
+            foreach (string line in clb.CheckedItems)
+            {
+                list.Add(line);
+            }
+
+            DataTable dt = new DataTable();
+            dt.Columns.Add("所在位置");
+            foreach (string line in list.ToArray())
+            {
+                dt.Columns.Add(line);
+            }
+
+            //长度
+            var drLength = dt.NewRow();
+            drLength["所在位置"] = "长度";
+            //数量
+            var drCount = dt.NewRow();
+            drCount["所在位置"] = "数量";
+
+            SuperMap.Data.Recordset records = null;
+
+            foreach (string line in list.ToArray())
+            {
+                //统计
+                if (line == "未知")
+                {
+                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, " dzms is null");
+                }
+                else
+                {
+                    // Single quotes are doubled so that a location containing one stays inside the
+                    // SQL literal, e.g. a'b becomes 'a''b'.
+                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, String.Format(" dzms='{0}'", line.Replace("'", "''")));
+                }
+
+                // 注：长度是以当前数据集的单位设置而定。
+                drLength[line] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
+                drCount[line] = records.RecordCount;
+            }
+            dt.Rows.Add(drLength);
+            dt.Rows.Add(drCount);
+
+            //释放
+            ComsStatic.RecordsetDispose(records);
+
+            return dt;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 窗体信息
+        private System.Windows.Forms.CheckedListBox clb;
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 窗体
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.clb = new System.Windows.Forms.CheckedListBox();
+            this.SuspendLayout();
+            // 
+            // clb
+            // 
+            this.clb.CheckOnClick = true;
+            this.clb.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.clb.Location = new System.Drawing.Point(0, 0);
+            this.clb.Name = "clb";
+            this.clb.Size = new System.Drawing.Size(414, 258);
+            this.clb.TabIndex = 3;
+            this.clb.MouseMove += new System.Windows.Forms.MouseEventHandler(ComsStatic.CheckedListBox_MouseMove);
+            // 
+            // GXDZMSStatistics
+            // 
+            this.Controls.Add(this.clb);
+            this.Name = "GXDZMSStatistics";
+            this.Size = new System.Drawing.Size(414, 258);
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}
