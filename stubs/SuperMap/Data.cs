@@ -1,0 +1,278 @@
+// Stand-in for the GIS engine's data layer (SuperMap.Data), which is not to be had.
+// A datasource is one System.Data DataSet XML file with its schema: one table per dataset, SmID key,
+// geometry as WKT in SmGeometry, and a "_datasets" table with each dataset's type and caption.
+// Geometry is handed to NetTopologySuite, attribute filters to System.Data's expression engine.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using NetTopologySuite.Geometries;
+using NetTopologySuite.IO;
+using NtsGeometry = NetTopologySuite.Geometries.Geometry;
+
+namespace SuperMap.Data
+{
+    public struct Point2D
+    {
+        public Point2D(double x, double y) { X = x; Y = y; }
+        public double X { get; }
+        public double Y { get; }
+        public static Point2D Empty => new Point2D(double.NaN, double.NaN);
+        public static bool operator ==(Point2D a, Point2D b) => a.X.Equals(b.X) && a.Y.Equals(b.Y);
+        public static bool operator !=(Point2D a, Point2D b) => !(a == b);
+        public override bool Equals(object obj) => obj is Point2D p && p == this;
+        public override int GetHashCode() => X.GetHashCode() ^ Y.GetHashCode();
+    }
+
+    public class Point2Ds : IEnumerable<Point2D>
+    {
+        private readonly List<Point2D> points = new List<Point2D>();
+        public Point2Ds() { }
+        public int Count => points.Count;
+        public int Add(Point2D point) { points.Add(point); return points.Count - 1; }
+        public IEnumerator<Point2D> GetEnumerator() => points.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => points.GetEnumerator();
+    }
+
+    public struct Rectangle2D
+    {
+        public Rectangle2D(double left, double bottom, double right, double top)
+        { Left = left; Bottom = bottom; Right = right; Top = top; }
+        public double Left { get; }
+        public double Bottom { get; }
+        public double Right { get; }
+        public double Top { get; }
+        public double Width => Right - Left;
+        public double Height => Top - Bottom;
+        public Point2D Center => new Point2D((Left + Right) / 2, (Bottom + Top) / 2);
+    }
+
+    /// <summary>Line width in mm; FillOpaqueRate in percent (0 transparent, 100 opaque).</summary>
+    public class GeoStyle
+    {
+        public Color LineColor { get; set; } = Color.Black;
+        public double LineWidth { get; set; } = 0.1;
+        public Color FillForeColor { get; set; } = Color.Empty;
+        public int FillOpaqueRate { get; set; } = 100;
+    }
+
+    public abstract class Geometry : IDisposable
+    {
+        internal static readonly GeometryFactory Factory = new GeometryFactory();
+        internal NtsGeometry Nts;
+        public GeoStyle Style { get; set; }
+        public int ID { get; internal set; }
+        public Rectangle2D Bounds
+        {
+            get { var e = Nts.EnvelopeInternal; return new Rectangle2D(e.MinX, e.MinY, e.MaxX, e.MaxY); }
+        }
+        public Geometry Clone()
+        {
+            Geometry copy = FromNts(Nts.Copy());
+            copy.Style = Style;
+            copy.ID = ID;
+            return copy;
+        }
+        public void Dispose() { }
+
+        internal static Coordinate[] ToCoordinates(Point2Ds points) => points.Select(p => new Coordinate(p.X, p.Y)).ToArray();
+
+        internal static Geometry FromNts(NtsGeometry g)
+        {
+            if (g is NetTopologySuite.Geometries.Point p) return new GeoPoint(p.X, p.Y);
+            if (g is Polygon || g is MultiPolygon) return new GeoRegion { Nts = g };
+            return new GeoLine { Nts = g };
+        }
+    }
+
+    public class GeoPoint : Geometry
+    {
+        public GeoPoint(double x, double y) { Nts = Factory.CreatePoint(new Coordinate(x, y)); }
+        public GeoPoint(Point2D point) : this(point.X, point.Y) { }
+        public double X => ((NetTopologySuite.Geometries.Point)Nts).X;
+        public double Y => ((NetTopologySuite.Geometries.Point)Nts).Y;
+    }
+
+    public class GeoLine : Geometry
+    {
+        internal GeoLine() { }
+    }
+
+    public class GeoRegion : Geometry
+    {
+        internal GeoRegion() { Nts = Factory.CreatePolygon(); }
+        /// <summary>A region from one ring; the ring is closed when its ends differ.</summary>
+        public GeoRegion(Point2Ds points)
+        {
+            var ring = ToCoordinates(points).ToList();
+            if (!ring[0].Equals2D(ring[ring.Count - 1])) ring.Add(ring[0].Copy());
+            Nts = Factory.CreatePolygon(ring.ToArray());
+        }
+        public int PartCount => Nts.NumGeometries;
+    }
+
+    public enum DatasetType { Tabular, Point, Line, Region, CAD, Network }
+
+    public enum CursorType { Static, Dynamic, STATIC = Static, DYNAMIC = Dynamic }
+
+    public class Datasource
+    {
+        internal readonly DataSet Data;
+
+        /// <summary>An empty datasource held in memory only.</summary>
+        public Datasource() : this(new DataSet("Datasource")) { }
+
+        private Datasource(DataSet data)
+        {
+            Data = data;
+            Datasets = new Datasets();
+            DataTable register = data.Tables["_datasets"];
+            if (register == null) return;
+            foreach (DataRow row in register.Rows)
+            {
+                DataTable table = data.Tables[(string)row["Name"]];
+                var type = (DatasetType)Enum.Parse(typeof(DatasetType), (string)row["Type"]);
+                Datasets.Add(new DatasetVector(table, type, row["Caption"] as string));
+            }
+        }
+
+        public string FilePath { get; private set; }
+
+        public static Datasource Open(string path)
+        {
+            var data = new DataSet();
+            data.ReadXml(path, XmlReadMode.ReadSchema);
+            return new Datasource(data) { FilePath = path };
+        }
+
+        public Datasets Datasets { get; }
+    }
+
+    public class Datasets : IEnumerable<Dataset>
+    {
+        private readonly List<Dataset> items = new List<Dataset>();
+        internal void Add(Dataset dataset) => items.Add(dataset);
+        public int Count => items.Count;
+        /// <summary>Null for a missing name.</summary>
+        public Dataset this[string name] => items.FirstOrDefault(d => string.Equals(d.Name, name, StringComparison.OrdinalIgnoreCase));
+        public IEnumerator<Dataset> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    public abstract class Dataset
+    {
+        public string Name { get; protected set; }
+        public DatasetType Type { get; protected set; }
+        /// <summary>The caption its layer shows (stand-in: kept with the dataset in the file).</summary>
+        public string Caption { get; protected set; }
+    }
+
+    public class DatasetVector : Dataset
+    {
+        internal readonly DataTable Table;
+        private readonly Dictionary<DataRow, Geometry> geometries = new Dictionary<DataRow, Geometry>();
+
+        internal DatasetVector(DataTable table, DatasetType type, string caption)
+        {
+            Table = table;
+            Name = table.TableName;
+            Type = type;
+            Caption = string.IsNullOrEmpty(caption) ? Name : caption;
+        }
+
+        public int RecordCount => Table.Rows.Count;
+
+        internal Rectangle2D Bounds
+        {
+            get
+            {
+                var envelope = new Envelope();
+                foreach (DataRow row in Table.Rows)
+                {
+                    Geometry g = GetGeometry(row);
+                    if (g != null) envelope.ExpandToInclude(g.Nts.EnvelopeInternal);
+                }
+                return new Rectangle2D(envelope.MinX, envelope.MinY, envelope.MaxX, envelope.MaxY);
+            }
+        }
+
+        /// <summary>The geometry of a row, parsed once from its WKT; its ID is the row's SmID.</summary>
+        internal Geometry GetGeometry(DataRow row)
+        {
+            if (!geometries.TryGetValue(row, out Geometry g))
+            {
+                string wkt = row["SmGeometry"] as string;
+                g = string.IsNullOrEmpty(wkt) ? null : Geometry.FromNts(new WKTReader().Read(wkt));
+                if (g != null) g.ID = (int)row["SmID"];
+                geometries[row] = g;
+            }
+            return g;
+        }
+
+        public Recordset Query(string attributeFilter, CursorType cursorType) => new Recordset(this, Select(attributeFilter));
+
+        public Recordset Query(Geometry geometry, double bufferDistance, CursorType cursorType) =>
+            Query(geometry, bufferDistance, null, cursorType);
+
+        /// <summary>Records that meet the filter and touch the geometry grown by the buffer distance.</summary>
+        public Recordset Query(Geometry geometry, double bufferDistance, string attributeFilter, CursorType cursorType)
+        {
+            NtsGeometry area = bufferDistance > 0 ? geometry.Nts.Buffer(bufferDistance) : geometry.Nts;
+            var rows = Select(attributeFilter).Where(r => GetGeometry(r) is Geometry g && area.Intersects(g.Nts));
+            return new Recordset(this, rows.ToList());
+        }
+
+        private static readonly Regex Between = new Regex(@"([\w\.]+)\s+between\s+('[^']*'|[^\s]+)\s+and\s+('[^']*'|[^\s]+)", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// Rows meeting a filter in the engine's SQL dialect, handed to System.Data's expression engine
+        /// (field names match without regard to case). BETWEEN is rewritten to two comparisons and != to &lt;&gt;.
+        /// An invalid filter selects nothing.
+        /// </summary>
+        internal List<DataRow> Select(string attributeFilter)
+        {
+            if (string.IsNullOrWhiteSpace(attributeFilter)) return Table.Rows.Cast<DataRow>().ToList();
+            string filter = Between.Replace(attributeFilter, "($1 >= $2 AND $1 <= $3)").Replace("!=", "<>");
+            try
+            {
+                return Table.Select(filter, "SmID").ToList();
+            }
+            catch (Exception e) when (e is EvaluateException || e is SyntaxErrorException || e is InvalidCastException || e is FormatException || e is ArgumentException)
+            {
+                return new List<DataRow>();
+            }
+        }
+    }
+
+    public class Recordset : IDisposable
+    {
+        private readonly List<DataRow> rows;
+        private int position;
+
+        internal Recordset(DatasetVector dataset, List<DataRow> rows)
+        {
+            Dataset = dataset;
+            this.rows = rows;
+        }
+
+        public DatasetVector Dataset { get; }
+        public int RecordCount => rows.Count;
+        public bool IsEmpty => rows.Count == 0;
+        public bool IsEOF => position >= rows.Count;
+        public bool MoveFirst() { position = 0; return !IsEOF; }
+        public bool MoveNext() { if (!IsEOF) position++; return !IsEOF; }
+        public int GetID() => (int)rows[position]["SmID"];
+        /// <summary>Null for NULL; the field name matches without regard to case.</summary>
+        public object GetFieldValue(string fieldName)
+        {
+            object value = rows[position][fieldName];
+            return value == DBNull.Value ? null : value;
+        }
+        public Geometry GetGeometry() => Dataset.GetGeometry(rows[position])?.Clone();
+        public void Close() { }
+        public void Dispose() { }
+    }
+}

@@ -1,0 +1,124 @@
+// Stand-in for the GIS engine's mapping layer (SuperMap.Mapping), which is not to be had:
+// a map of dataset layers with a view (centre and map units per pixel), a tracking layer of tagged
+// geometries and per-layer selections. The MapControl (SuperMap.UI) draws it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using SuperMap.Data;
+
+namespace SuperMap.Mapping
+{
+    public class Map
+    {
+        internal System.Windows.Forms.Control Control;
+        /// <summary>Map units per pixel.</summary>
+        internal double Resolution = 1;
+
+        public Layers Layers { get; } = new Layers();
+        public TrackingLayer TrackingLayer { get; } = new TrackingLayer();
+        public Point2D Center { get; set; }
+
+        private Size ViewSize => Control == null ? new Size(800, 600) : Control.ClientSize;
+
+        public Rectangle2D ViewBounds
+        {
+            get
+            {
+                double w = ViewSize.Width * Resolution / 2, h = ViewSize.Height * Resolution / 2;
+                return new Rectangle2D(Center.X - w, Center.Y - h, Center.X + w, Center.Y + h);
+            }
+        }
+
+        /// <summary>The extent of every layer's data.</summary>
+        public Rectangle2D Bounds
+        {
+            get
+            {
+                var bounds = Layers.Select(l => l.Dataset).OfType<DatasetVector>().Where(d => d.RecordCount > 0).Select(d => d.Bounds).ToList();
+                return bounds.Count == 0 ? new Rectangle2D(0, 0, 1, 1) : new Rectangle2D(bounds.Min(b => b.Left), bounds.Min(b => b.Bottom), bounds.Max(b => b.Right), bounds.Max(b => b.Top));
+            }
+        }
+
+        /// <summary>Shows the whole of Bounds with a small margin.</summary>
+        public void ViewEntire()
+        {
+            Rectangle2D b = Bounds;
+            Center = b.Center;
+            Resolution = Math.Max(b.Width / Math.Max(ViewSize.Width, 1), b.Height / Math.Max(ViewSize.Height, 1)) * 1.1;
+            if (Resolution <= 0) Resolution = 1;
+            Refresh();
+        }
+
+        public Point2D PixelToMap(Point pixel) =>
+            new Point2D(Center.X + (pixel.X - ViewSize.Width / 2.0) * Resolution, Center.Y - (pixel.Y - ViewSize.Height / 2.0) * Resolution);
+
+        internal PointF MapToPixel(double x, double y) =>
+            new PointF((float)((x - Center.X) / Resolution + ViewSize.Width / 2.0), (float)(ViewSize.Height / 2.0 - (y - Center.Y) / Resolution));
+
+        public void Refresh() => Control?.Invalidate();
+
+        public void RefreshTrackingLayer() => Refresh();
+    }
+
+    public class Layers : IEnumerable<Layer>
+    {
+        private readonly List<Layer> items = new List<Layer>();
+        public int Count => items.Count;
+        public Layer this[int index] => items[index];
+        /// <summary>Adds a layer for the dataset on top of the others; its name is the dataset's name.</summary>
+        public Layer Add(Dataset dataset)
+        {
+            var layer = new Layer(dataset);
+            items.Add(layer);
+            return layer;
+        }
+        public IEnumerator<Layer> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class Layer
+    {
+        internal Layer(Dataset dataset)
+        {
+            Dataset = dataset;
+            Name = dataset.Name;
+            Caption = dataset.Caption;
+            Selection = new Selection(dataset as DatasetVector);
+        }
+        public Dataset Dataset { get; }
+        public string Name { get; }
+        public string Caption { get; set; }
+        public bool IsVisible { get; set; } = true;
+        public bool IsSelectable { get; set; } = true;
+        public Selection Selection { get; }
+    }
+
+    /// <summary>The selected records of one layer, as SmIDs.</summary>
+    public class Selection
+    {
+        internal readonly List<int> IDs = new List<int>();
+        internal Selection(DatasetVector dataset) { Dataset = dataset; }
+        public DatasetVector Dataset { get; }
+        public int Count => IDs.Count;
+        public void Clear() => IDs.Clear();
+    }
+
+    /// <summary>Geometries drawn over the map, each with a tag; several may share one.</summary>
+    public class TrackingLayer
+    {
+        internal readonly List<KeyValuePair<string, Geometry>> Items = new List<KeyValuePair<string, Geometry>>();
+        public int Count => Items.Count;
+        public int Add(Geometry geometry, string tag)
+        {
+            Items.Add(new KeyValuePair<string, Geometry>(tag, geometry));
+            return Items.Count - 1;
+        }
+        /// <summary>The index of the first geometry with the tag, -1 when none has it.</summary>
+        public int IndexOf(string tag) => Items.FindIndex(i => i.Key == tag);
+        public Geometry Get(int index) => Items[index].Value;
+        public void Remove(int index) => Items.RemoveAt(index);
+        public void Clear() => Items.Clear();
+    }
+}
