@@ -57,9 +57,6 @@ namespace SeldaTec.MapTools.Conditions.Sercher
 
         public override object Do(DockPanel dockPanel = null)
         {
-            // Detaches the drawing handler at the start of every run, including runs that stop at
-            // the checks below, so shapes drawn afterwards no longer replace m_geo.
-            this.MapControl.Tracked -= TrackedHandler;
             if (m_geo == null)
             {
                 UIMessageTip.ShowError("请先绘制查询区域");
@@ -93,6 +90,13 @@ namespace SeldaTec.MapTools.Conditions.Sercher
             }
             ComsStatic.RecordsetDispose(rd);
             return dts;
+        }
+
+        public override void AfterClose()
+        {
+            // Unhooks the map event so a closed panel stops receiving drawings.
+            this.MapControl.Tracked -= TrackedHandler;
+            base.AfterClose();
         }
     }
 }

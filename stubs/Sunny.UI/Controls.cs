@@ -28,11 +28,100 @@ namespace Sunny.UI
         public UIStyle Style { get; set; }
     }
 
+    public enum UIDropDownStyle { DropDown, DropDownList }
+
+    public class UIButton : Button
+    {
+        public Color FillColor { get; set; }
+        public Color FillHoverColor { get; set; }
+        public Color FillPressColor { get; set; }
+        public Color FillSelectedColor { get; set; }
+        public Color RectColor { get; set; }
+        public Color RectHoverColor { get; set; }
+        public Color RectPressColor { get; set; }
+        public Color RectSelectedColor { get; set; }
+        public UIStyle Style { get; set; }
+    }
+
+    public class UIGroupBox : GroupBox
+    {
+        public Color FillColor { get; set; }
+        public Color RectColor { get; set; }
+        public UIStyle Style { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+    }
+
+    public class UIRadioButton : RadioButton
+    {
+        public Color RadioButtonColor { get; set; }
+        public UIStyle Style { get; set; }
+    }
+
+    public class UICheckBox : CheckBox
+    {
+        public UICheckBox() { AutoSize = true; }
+        public UIStyle Style { get; set; }
+    }
+
+    /// <summary>Items added to the group show as radio options; radio buttons added to it are grouped as in a GroupBox.</summary>
+    public class UIRadioButtonGroup : GroupBox
+    {
+        public Color FillColor { get; set; }
+        public Color RectColor { get; set; }
+        public UIStyle Style { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+        public int ColumnCount { get; set; }
+    }
+
+    /// <summary>Setting SelectedIndex raises SelectedIndexChanged; 0 on an empty list is ignored.</summary>
+    public class UIComboBox : ComboBox
+    {
+        public Color FillColor { get; set; }
+        public Color RectColor { get; set; }
+        public UIStyle Style { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+        public new UIDropDownStyle DropDownStyle
+        {
+            get => base.DropDownStyle == ComboBoxStyle.DropDownList ? UIDropDownStyle.DropDownList : UIDropDownStyle.DropDown;
+            set => base.DropDownStyle = value == UIDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+        }
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set { if (value < Items.Count) base.SelectedIndex = value; }
+        }
+    }
+
+    /// <summary>A date box whose Text is free (it may be empty); Value is the date it holds.</summary>
+    public class UIDatePicker : TextBox
+    {
+        public Color FillColor { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+        public int SymbolDropDown { get; set; }
+        public int SymbolNormal { get; set; }
+        public DateTime Value
+        {
+            get => DateTime.TryParse(Text, out DateTime value) ? value : DateTime.Today;
+            set => Text = value.ToString("yyyy-MM-dd");
+        }
+    }
+
+    /// <summary>ItemDoubleClick is raised when an item is double-clicked.</summary>
+    public class UIListBox : ListBox
+    {
+        public UIListBox() { DoubleClick += (s, e) => { if (SelectedItem != null) ItemDoubleClick?.Invoke(this, e); }; }
+        public Color FillColor { get; set; }
+        public Color ItemSelectForeColor { get; set; }
+        public event EventHandler ItemDoubleClick;
+    }
+
     /// <summary>A short notice that shows its text without blocking and closes itself after the delay.</summary>
     public static class UIMessageTip
     {
         public static void ShowError(string text, int delay = 1000, bool floating = true, Point? point = null, bool center = false) =>
             Show(text, delay, Color.FromArgb(230, 80, 80));
+
+        public static void ShowOk(string text, int delay = 1000) => Show(text, delay, Color.FromArgb(110, 190, 40));
 
         private static void Show(string text, int delay, Color color)
         {

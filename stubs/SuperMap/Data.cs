@@ -118,6 +118,41 @@ namespace SuperMap.Data
 
     public enum CursorType { Static, Dynamic, STATIC = Static, DYNAMIC = Dynamic }
 
+    public enum SpatialQueryMode { None, Contain }
+
+    public enum StatisticMode { Sum }
+
+    /// <summary>A query: attribute filter, result fields, group-by (one record per distinct group), order-by
+    /// ("field asc|desc") and an optional spatial object (Rectangle2D or GeoRegion) that must contain each record.</summary>
+    public class QueryParameter
+    {
+        public string AttributeFilter { get; set; }
+        public string[] ResultFields { get; set; }
+        public string[] GroupBy { get; set; }
+        public string[] OrderBy { get; set; }
+        public CursorType CursorType { get; set; }
+        public SpatialQueryMode SpatialQueryMode { get; set; }
+        public object SpatialQueryObject { get; set; }
+    }
+
+    public class FieldInfo
+    {
+        internal FieldInfo(DataColumn column)
+        {
+            Name = column.ColumnName;
+            Caption = column.Caption;
+            IsSystemField = Name.StartsWith("Sm", StringComparison.OrdinalIgnoreCase);
+        }
+        public string Name { get; }
+        public string Caption { get; }
+        public bool IsSystemField { get; }
+    }
+
+    public class FieldInfos : List<FieldInfo>
+    {
+        internal FieldInfos(IEnumerable<DataColumn> columns) : base(columns.Where(c => c.ColumnName != "SmGeometry").Select(c => new FieldInfo(c))) { }
+    }
+
     public class Datasource
     {
         internal readonly DataSet Data;
@@ -214,6 +249,32 @@ namespace SuperMap.Data
 
         public Recordset Query(string attributeFilter, CursorType cursorType) => new Recordset(this, Select(attributeFilter));
 
+        public FieldInfos FieldInfos => new FieldInfos(Table.Columns.Cast<DataColumn>());
+
+        public double Statistic(string fieldName, StatisticMode mode) => Query("", CursorType.Static).Statistic(fieldName, mode);
+
+        public Recordset Query(QueryParameter parameter)
+        {
+            IEnumerable<DataRow> rows = Select(parameter.AttributeFilter);
+            if (parameter.SpatialQueryMode == SpatialQueryMode.Contain && parameter.SpatialQueryObject != null)
+            {
+                NtsGeometry area = parameter.SpatialQueryObject is Rectangle2D r
+                    ? Geometry.Factory.ToGeometry(new Envelope(r.Left, r.Right, r.Bottom, r.Top))
+                    : ((Geometry)parameter.SpatialQueryObject).Nts;
+                rows = rows.Where(row => GetGeometry(row) is Geometry g && area.Contains(g.Nts));
+            }
+            if (parameter.GroupBy != null && parameter.GroupBy.Length > 0)
+                rows = rows.GroupBy(row => string.Join("\u0001", parameter.GroupBy.Select(f => Convert.ToString(row[f.Trim()])))).Select(g => g.First());
+            foreach (string order in Enumerable.Reverse(parameter.OrderBy ?? new string[0]))
+            {
+                string[] words = order.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                Func<DataRow, object> key = row => row[words[0]] == DBNull.Value ? null : row[words[0]];
+                rows = words.Length > 1 && words[1].Equals("desc", StringComparison.OrdinalIgnoreCase)
+                    ? rows.OrderByDescending(key).ToList() : rows.OrderBy(key).ToList();
+            }
+            return new Recordset(this, rows.ToList(), parameter.ResultFields);
+        }
+
         public Recordset Query(Geometry geometry, double bufferDistance, CursorType cursorType) =>
             Query(geometry, bufferDistance, null, cursorType);
 
@@ -250,13 +311,23 @@ namespace SuperMap.Data
     public class Recordset : IDisposable
     {
         private readonly List<DataRow> rows;
+        private readonly string[] resultFields;
         private int position;
 
-        internal Recordset(DatasetVector dataset, List<DataRow> rows)
+        internal Recordset(DatasetVector dataset, List<DataRow> rows, string[] resultFields = null)
         {
             Dataset = dataset;
             this.rows = rows;
+            this.resultFields = resultFields;
         }
+
+        /// <summary>The result fields, all fields when none were asked for.</summary>
+        public FieldInfos GetFieldInfos() => new FieldInfos(resultFields == null || resultFields.Length == 0
+            ? Dataset.Table.Columns.Cast<DataColumn>() : resultFields.Select(f => Dataset.Table.Columns[f.Trim()]).Where(c => c != null));
+
+        /// <summary>The sum of the field over every record; NULL counts as 0.</summary>
+        public double Statistic(string fieldName, StatisticMode mode) =>
+            rows.Sum(r => r[fieldName] == DBNull.Value ? 0 : Convert.ToDouble(r[fieldName]));
 
         public DatasetVector Dataset { get; }
         public int RecordCount => rows.Count;

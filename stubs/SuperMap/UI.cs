@@ -1,7 +1,7 @@
 // Stand-in for the GIS engine's map control (SuperMap.UI), which is not to be had: a plain WinForms
 // control that draws every visible layer, the selection and the tracking layer with GDI+, pans,
 // zooms with the wheel, sketches a polygon (Action.CreatePolygon, finished by a double click, then
-// Tracked) and selects by click or dragged rectangle (Action.Select2) through DatasetVector.Query.
+// Tracked), drags a rectangle or a circle (Action.CreateRectangle, CreateCircle: a GeoRegion in Tracked) and selects by click or dragged rectangle (Action.Select2) through DatasetVector.Query.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,7 +16,7 @@ using NtsGeometry = NetTopologySuite.Geometries.Geometry;
 
 namespace SuperMap.UI
 {
-    public enum Action { Pan, Select2, CreatePolygon }
+    public enum Action { Pan, Select2, CreatePolygon, CreateRectangle, CreateCircle }
 
     public delegate void TrackedEventHandler(object sender, TrackedEventArgs e);
 
@@ -78,6 +78,8 @@ namespace SuperMap.UI
         {
             base.OnMouseUp(e);
             if (dragging && Action == Action.Select2) SelectIn(mouseDown, e.Location);
+            if (dragging && (Action == Action.CreateRectangle || Action == Action.CreateCircle) && e.Location != mouseDown)
+                Tracked?.Invoke(this, new TrackedEventArgs(new GeoRegion { Nts = DraggedShape(e.Location) }));
             dragging = false;
             Invalidate();
         }
@@ -90,6 +92,15 @@ namespace SuperMap.UI
             Point2D after = Map.PixelToMap(e.Location);
             Map.Center = new Point2D(Map.Center.X + before.X - after.X, Map.Center.Y + before.Y - after.Y);
             Invalidate();
+        }
+
+        /// <summary>The rectangle or circle (centre at the press) dragged out so far.</summary>
+        private NtsGeometry DraggedShape(Point to)
+        {
+            Point2D a = Map.PixelToMap(mouseDown), b = Map.PixelToMap(to);
+            if (Action == Action.CreateRectangle)
+                return SuperMap.Data.Geometry.Factory.ToGeometry(new Envelope(a.X, b.X, a.Y, b.Y));
+            return SuperMap.Data.Geometry.Factory.CreatePoint(new Coordinate(a.X, a.Y)).Buffer(Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y)), 32);
         }
 
         private void FinishPolygon()
@@ -167,6 +178,8 @@ namespace SuperMap.UI
                     var points = sketch.Select(p => Map.MapToPixel(p.X, p.Y)).Concat(new PointF[] { mouseNow }).ToArray();
                     g.DrawLines(pen, points.Length > 1 ? points : points.Concat(points).ToArray());
                 }
+                else if (dragging && (Action == Action.CreateRectangle || Action == Action.CreateCircle) && mouseNow != mouseDown)
+                    Draw(g, DraggedShape(mouseNow), pen, null, 0);
                 else if (dragging && Action == Action.Select2)
                     g.DrawRectangle(pen, Math.Min(mouseDown.X, mouseNow.X), Math.Min(mouseDown.Y, mouseNow.Y), Math.Abs(mouseNow.X - mouseDown.X), Math.Abs(mouseNow.Y - mouseDown.Y));
             }

@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SeldaTec.MapBasic;
+using SeldaTec.MapBasic.Conditions;
+using SuperMap.Data;
+using SuperMap.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -27,9 +32,61 @@ namespace SeldaTec.MapTools.Tests
         {
             var before = main.OwnedForms.ToList();
             main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
-                .Single(i => i.Text == caption).PerformClick();
-            return main.OwnedForms.Except(before).SingleOrDefault();
+                .First(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.OwnedForms.Except(before).OfType<ConditionPanelForm>().SingleOrDefault();
         }
+
+        /// <summary>Presses OK and returns the tables of the result window it opened (null when none opened).</summary>
+        public static List<DataTable> PressOK(MainForm main, Form host)
+        {
+            var before = main.OwnedForms.ToList();
+            Find<Button>(host, "btnOK").PerformClick();
+            return Results(main.OwnedForms.Except(before).OfType<ResultWindow>().SingleOrDefault());
+        }
+
+        /// <summary>Clicks the menu entry of a panel that presses OK as it opens, and returns the result window.</summary>
+        public static Form OpenResult(MainForm main, string caption)
+        {
+            var before = main.OwnedForms.ToList();
+            Open(main, caption);
+            Application.DoEvents();
+            return main.OwnedForms.Except(before).OfType<ResultWindow>().SingleOrDefault();
+        }
+
+        public static List<DataTable> Results(Form window) =>
+            window != null ? All<DataGridView>(window).Select(g => (DataTable)g.DataSource).ToList() : null;
+
+        private static IEnumerable<T> All<T>(Control parent) where T : Control =>
+            parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().SelectMany(All<T>));
+
+        /// <summary>Draws a region on the main map as the 绘制区域 button does.</summary>
+        public static void DrawRegion(MainForm main, double left, double bottom, double right, double top)
+        {
+            var ring = new Point2Ds { new Point2D(left, bottom), new Point2D(right, bottom), new Point2D(right, top), new Point2D(left, top) };
+            ComsStatic.MapControl_Tracked_TrackingName(main.MapControl, new TrackedEventArgs(new GeoRegion(ring)));
+        }
+
+        /// <summary>Drags the mouse on the main map between two map points, as the user draws a rectangle or circle.</summary>
+        public static void Drag(MainForm main, double x1, double y1, double x2, double y2)
+        {
+            MapControl map = main.MapControl;
+            Point2D origin = map.Map.PixelToMap(new System.Drawing.Point(0, 0)), unit = map.Map.PixelToMap(new System.Drawing.Point(1000, 1000));
+            System.Func<double, double, MouseEventArgs> at = (x, y) => new MouseEventArgs(MouseButtons.Left, 1,
+                (int)System.Math.Round((x - origin.X) * 1000 / (unit.X - origin.X)), (int)System.Math.Round((y - origin.Y) * 1000 / (unit.Y - origin.Y)), 0);
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            typeof(Control).GetMethod("OnMouseDown", flags).Invoke(map, new object[] { at(x1, y1) });
+            typeof(Control).GetMethod("OnMouseUp", flags).Invoke(map, new object[] { at(x2, y2) });
+        }
+
+        public static void Tick(CheckedListBox list, params string[] items)
+        {
+            foreach (string item in items) list.SetItemChecked(list.Items.IndexOf(item), true);
+        }
+
+        /// <summary>The value in the column of the row whose first cell is the label.</summary>
+        public static object Cell(DataTable table, string label, string column) =>
+            table.Rows.Cast<DataRow>().Single(r => Convert.ToString(r[0]) == label)[column];
 
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
     }

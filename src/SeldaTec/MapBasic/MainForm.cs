@@ -22,6 +22,13 @@ namespace SeldaTec.MapBasic
             ["EditGuanWang"] = "管网编辑", ["FuZhuGongJu"] = "辅助工具", ["ShuJuChuLi"] = "数据处理", ["XiTongGuanLi"] = "系统管理",
         };
 
+        /// <summary>同一面板的变体菜单项：类名、名称，以及加载前设置的公共字段与值</summary>
+        private static readonly (string Type, string Caption, string Field, object Value)[] Variants =
+        {
+            ("SercherTJ", "空间条件查询", "isGeo", true),
+            ("StatisticsTJ", "区域条件统计", "isGeo", true),
+        };
+
         public MainForm(string datasourcePath)
         {
             Text = "供水管网地理信息系统";
@@ -59,7 +66,11 @@ namespace SeldaTec.MapBasic
             {
                 var menu = new ToolStripMenuItem(FolderCaptions.TryGetValue(folder.Key, out string caption) ? caption : folder.Key);
                 foreach (Type type in folder)
+                {
                     menu.DropDownItems.Add(ToolCaption(type), null, (s, e) => OpenTool(type));
+                    foreach (var variant in Variants.Where(v => v.Type == type.Name))
+                        menu.DropDownItems.Add(variant.Caption, null, (s, e) => OpenTool(type, variant.Field, variant.Value));
+                }
                 MainMenuStrip.Items.Add(menu);
             }
         }
@@ -73,10 +84,11 @@ namespace SeldaTec.MapBasic
             }
         }
 
-        /// <summary>条件面板在宿主窗口中打开，工具条显示在地图上方。</summary>
-        public void OpenTool(Type type)
+        /// <summary>条件面板在宿主窗口中打开，工具条显示在地图上方；field 为加载前设置的公共字段。</summary>
+        public void OpenTool(Type type, string field = null, object value = null)
         {
             object tool = Activator.CreateInstance(type);
+            if (field != null) type.GetField(field).SetValue(tool, value);
             if (tool is ConditionPanel panel)
             {
                 new ConditionPanelForm(panel, MapControl).Show(this);

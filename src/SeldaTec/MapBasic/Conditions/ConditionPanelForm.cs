@@ -14,6 +14,7 @@ namespace SeldaTec.MapBasic.Conditions
     {
         private readonly ConditionPanel panel;
         private readonly Button btnOK;
+        private bool shown, closePending;
 
         public ConditionPanelForm(ConditionPanel panel, MapControl mapControl)
         {
@@ -36,10 +37,22 @@ namespace SeldaTec.MapBasic.Conditions
             FormClosed += (s, e) => panel.AfterClose();
         }
 
+        /// <summary>面板在加载时关闭窗口，则待窗口显示后再关闭。</summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (!shown && !closePending)
+            {
+                e.Cancel = closePending = true;
+                BeginInvoke((MethodInvoker)Close);
+            }
+            base.OnFormClosing(e);
+        }
+
         protected override void OnShown(System.EventArgs e)
         {
             base.OnShown(e);
-            if (panel.IsLoadBtnOKClick && !IsDisposed) btnOK.PerformClick();
+            shown = true;
+            if (panel.IsLoadBtnOKClick && !closePending) btnOK.PerformClick();
         }
 
         /// <summary>执行 Do：false 保持打开，true 关闭，表格在结果窗口中展示。</summary>
