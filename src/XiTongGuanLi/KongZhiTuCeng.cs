@@ -47,8 +47,9 @@ namespace SeldaTec.MapTools.Conditions.XiTongGuanLi
             if (layer == null) return;
             uisVisible.Active = layer.IsVisible;
             uisSelectable.Active = layer.IsSelectable;
-            uitbScaleMax.Text = layer.MaxVisibleScale.ToString();
-            uitbScaleMin.Text = layer.MinVisibleScale.ToString();
+            // Shown as the denominator that OK reads back, e.g. 5000 for 1/5000; 0 means no limit.
+            uitbScaleMax.Text = (layer.MaxVisibleScale == 0 ? 0 : 1 / layer.MaxVisibleScale).ToString();
+            uitbScaleMin.Text = (layer.MinVisibleScale == 0 ? 0 : 1 / layer.MinVisibleScale).ToString();
         }
 
         public override object Do(DockPanel dockPanel = null)

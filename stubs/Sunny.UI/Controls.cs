@@ -2,14 +2,17 @@
 // plain WinForms one, its cosmetic properties plain properties. Only the members the code calls.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Sunny.UI
 {
     public enum UIStyle { Gray, Black, DarkBlue }
 
+    /// <summary>Its designers' font scaling is turned off (AutoScaleMode stays None), so the layout keeps the designed sizes.</summary>
     public class UIUserControl : UserControl
     {
+        public new AutoScaleMode AutoScaleMode { get => base.AutoScaleMode; set => base.AutoScaleMode = AutoScaleMode.None; }
         public Color FillColor { get; set; }
         public Color RectColor { get; set; }
         public UIStyle Style { get; set; }
@@ -41,6 +44,8 @@ namespace Sunny.UI
         public Color RectPressColor { get; set; }
         public Color RectSelectedColor { get; set; }
         public UIStyle Style { get; set; }
+        private static readonly ToolTip tips = new ToolTip();
+        public string TipsText { get => tips.GetToolTip(this); set => tips.SetToolTip(this, value); }
     }
 
     public class UIGroupBox : GroupBox
@@ -61,6 +66,7 @@ namespace Sunny.UI
     {
         public UICheckBox() { AutoSize = true; }
         public UIStyle Style { get; set; }
+        public string TagString { get; set; }
     }
 
     /// <summary>Items added to the group show as radio options; radio buttons added to it are grouped as in a GroupBox.</summary>
@@ -104,6 +110,52 @@ namespace Sunny.UI
             get => DateTime.TryParse(Text, out DateTime value) ? value : DateTime.Today;
             set => Text = value.ToString("yyyy-MM-dd");
         }
+    }
+
+    /// <summary>
+    /// A read-only, full-row grid without a new-row line. Setting SelectedIndex selects that row and raises
+    /// SelectIndexChange, as a click on a row does; an index out of range is ignored.
+    /// </summary>
+    public class UIDataGridView : DataGridView
+    {
+        public delegate void OnSelectIndexChange(object sender, int index);
+
+        public event OnSelectIndexChange SelectIndexChange;
+
+        public UIDataGridView()
+        {
+            AllowUserToAddRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            ReadOnly = true;
+            CellClick += (s, e) => { if (e.RowIndex >= 0) SelectedIndex = e.RowIndex; };
+        }
+
+        public bool ShowGridLine { get; set; }
+        public bool ShowRect { get; set; }
+
+        public int SelectedIndex
+        {
+            get => CurrentRow?.Index ?? -1;
+            set
+            {
+                if (value < 0 || value >= Rows.Count) return;
+                DataGridViewCell cell = Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                if (cell != null) CurrentCell = cell;
+                ClearSelection();
+                Rows[value].Selected = true;
+                SelectIndexChange?.Invoke(this, value);
+            }
+        }
+    }
+
+    /// <summary>An on/off switch; Active is its state, shown as ActiveText or InActiveText.</summary>
+    public class UISwitch : CheckBox
+    {
+        public UISwitch() { Appearance = Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; CheckedChanged += (s, e) => Invalidate(); }
+        public bool Active { get => Checked; set => Checked = value; }
+        public string ActiveText { get; set; } = "开";
+        public string InActiveText { get; set; } = "关";
+        public override string Text { get => Active ? ActiveText : InActiveText; set { } }
     }
 
     /// <summary>ItemDoubleClick is raised when an item is double-clicked.</summary>

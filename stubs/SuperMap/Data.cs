@@ -114,6 +114,46 @@ namespace SuperMap.Data
         public int PartCount => Nts.NumGeometries;
     }
 
+    public enum TextAlignment { TopLeft, MiddleCenter, BottomLeft }
+
+    /// <summary>A label style; ToXML and FromXML round-trip it, FromXML of null, "" or other text returns false.</summary>
+    public class TextStyle
+    {
+        public bool Bold { get; set; }
+        public bool Underline { get; set; }
+        public bool Italic { get; set; }
+        public double FontHeight { get; set; } = 3;
+        public string FontName { get; set; } = "微软雅黑";
+        public Color ForeColor { get; set; } = Color.Black;
+        public TextAlignment Alignment { get; set; }
+
+        public string ToXML() => new System.Xml.Linq.XElement("TextStyle",
+            new System.Xml.Linq.XElement("Bold", Bold), new System.Xml.Linq.XElement("Underline", Underline),
+            new System.Xml.Linq.XElement("Italic", Italic), new System.Xml.Linq.XElement("FontHeight", FontHeight),
+            new System.Xml.Linq.XElement("FontName", FontName), new System.Xml.Linq.XElement("ForeColor", ForeColor.ToArgb()),
+            new System.Xml.Linq.XElement("Alignment", Alignment)).ToString();
+
+        public bool FromXML(string xml)
+        {
+            try
+            {
+                var e = System.Xml.Linq.XElement.Parse(xml);
+                Bold = (bool)e.Element("Bold");
+                Underline = (bool)e.Element("Underline");
+                Italic = (bool)e.Element("Italic");
+                FontHeight = (double)e.Element("FontHeight");
+                FontName = (string)e.Element("FontName");
+                ForeColor = Color.FromArgb((int)e.Element("ForeColor"));
+                Alignment = (TextAlignment)Enum.Parse(typeof(TextAlignment), (string)e.Element("Alignment"));
+                return true;
+            }
+            catch (Exception ex) when (ex is System.Xml.XmlException || ex is ArgumentException || ex is FormatException || ex is NullReferenceException)
+            {
+                return false;
+            }
+        }
+    }
+
     public enum DatasetType { Tabular, Point, Line, Region, CAD, Network }
 
     public enum CursorType { Static, Dynamic, STATIC = Static, DYNAMIC = Dynamic }
@@ -170,7 +210,7 @@ namespace SuperMap.Data
             {
                 DataTable table = data.Tables[(string)row["Name"]];
                 var type = (DatasetType)Enum.Parse(typeof(DatasetType), (string)row["Type"]);
-                Datasets.Add(new DatasetVector(table, type, row["Caption"] as string));
+                Datasets.Add(new DatasetVector(this, table, type, row["Caption"] as string));
             }
         }
 
@@ -184,6 +224,13 @@ namespace SuperMap.Data
         }
 
         public Datasets Datasets { get; }
+
+        /// <summary>Writes every dataset back to the datasource file (nothing for one held in memory).</summary>
+        internal void Save()
+        {
+            Data.AcceptChanges();
+            if (FilePath != null) Data.WriteXml(FilePath, XmlWriteMode.WriteSchema);
+        }
     }
 
     public class Datasets : IEnumerable<Dataset>
@@ -210,8 +257,11 @@ namespace SuperMap.Data
         internal readonly DataTable Table;
         private readonly Dictionary<DataRow, Geometry> geometries = new Dictionary<DataRow, Geometry>();
 
-        internal DatasetVector(DataTable table, DatasetType type, string caption)
+        internal readonly Datasource Datasource;
+
+        internal DatasetVector(Datasource datasource, DataTable table, DatasetType type, string caption)
         {
+            Datasource = datasource;
             Table = table;
             Name = table.TableName;
             Type = type;
@@ -233,6 +283,16 @@ namespace SuperMap.Data
                 return new Rectangle2D(envelope.MinX, envelope.MinY, envelope.MaxX, envelope.MaxY);
             }
         }
+
+        internal void SetGeometry(DataRow row, Geometry geometry)
+        {
+            row["SmGeometry"] = geometry.Nts.AsText();
+            geometries.Remove(row);
+        }
+
+        /// <summary>An empty recordset (for AddNew) or one of every record.</summary>
+        public Recordset GetRecordset(bool isEmpty, CursorType cursorType) =>
+            new Recordset(this, isEmpty ? new List<DataRow>() : Select(""));
 
         /// <summary>The geometry of a row, parsed once from its WKT; its ID is the row's SmID.</summary>
         internal Geometry GetGeometry(DataRow row)
@@ -336,6 +396,71 @@ namespace SuperMap.Data
         public bool MoveFirst() { position = 0; return !IsEOF; }
         public bool MoveNext() { if (!IsEOF) position++; return !IsEOF; }
         public int GetID() => (int)rows[position]["SmID"];
+
+        private DataRow editing;
+
+        public bool SeekID(int id)
+        {
+            int index = rows.FindIndex(r => (int)r["SmID"] == id);
+            if (index >= 0) position = index;
+            return index >= 0;
+        }
+
+        /// <summary>Starts a new record with the geometry; Update adds it to the dataset and makes it current.</summary>
+        public bool AddNew(Geometry geometry)
+        {
+            DataTable table = Dataset.Table;
+            editing = table.NewRow();
+            editing["SmID"] = table.Rows.Count == 0 ? 1 : table.Rows.Cast<DataRow>().Max(r => (int)r["SmID"]) + 1;
+            if (geometry != null) Dataset.SetGeometry(editing, geometry);
+            return true;
+        }
+
+        public bool Edit()
+        {
+            if (editing == null && !IsEOF) editing = rows[position];
+            return editing != null;
+        }
+
+        /// <summary>Sets a field of the record being added or edited; the field name matches without regard to case.</summary>
+        public bool SetFieldValue(string fieldName, object value)
+        {
+            editing[fieldName] = value ?? DBNull.Value;
+            return true;
+        }
+
+        /// <summary>Ends AddNew or Edit and writes the datasource file.</summary>
+        public bool Update()
+        {
+            if (editing == null) return false;
+            if (editing.RowState == DataRowState.Detached)
+            {
+                Dataset.Table.Rows.Add(editing);
+                rows.Add(editing);
+                position = rows.Count - 1;
+            }
+            editing = null;
+            Dataset.Datasource.Save();
+            return true;
+        }
+
+        /// <summary>Deletes the current record; the cursor moves on to the next one.</summary>
+        public bool Delete()
+        {
+            if (IsEOF) return false;
+            rows[position].Delete();
+            rows.RemoveAt(position);
+            Dataset.Datasource.Save();
+            return true;
+        }
+
+        public bool DeleteAll()
+        {
+            foreach (DataRow row in rows) row.Delete();
+            rows.Clear();
+            Dataset.Datasource.Save();
+            return true;
+        }
         /// <summary>Null for NULL; the field name matches without regard to case.</summary>
         public object GetFieldValue(string fieldName)
         {

@@ -57,6 +57,9 @@ namespace SuperMap.Mapping
         internal PointF MapToPixel(double x, double y) =>
             new PointF((float)((x - Center.X) / Resolution + ViewSize.Width / 2.0), (float)(ViewSize.Height / 2.0 - (y - Center.Y) / Resolution));
 
+        /// <summary>The map scale (1 : denominator as a fraction) at 96 dpi with metres as map units.</summary>
+        internal double Scale => 0.0254 / 96 / Resolution;
+
         public void Refresh() => Control?.Invalidate();
 
         public void RefreshTrackingLayer() => Refresh();
@@ -67,6 +70,8 @@ namespace SuperMap.Mapping
         private readonly List<Layer> items = new List<Layer>();
         public int Count => items.Count;
         public Layer this[int index] => items[index];
+        /// <summary>The layer of that name, null when absent.</summary>
+        public Layer FindLayer(string layerName) => items.Find(l => l.Name == layerName);
         /// <summary>Adds a layer for the dataset on top of the others; its name is the dataset's name.</summary>
         public Layer Add(Dataset dataset)
         {
@@ -92,6 +97,11 @@ namespace SuperMap.Mapping
         public string Caption { get; set; }
         public bool IsVisible { get; set; } = true;
         public bool IsSelectable { get; set; } = true;
+        /// <summary>The largest and smallest scale (as 1/denominator) it is drawn at; 0 means no limit.</summary>
+        public double MaxVisibleScale { get; set; }
+        public double MinVisibleScale { get; set; }
+        internal bool IsVisibleAt(double scale) =>
+            IsVisible && (MaxVisibleScale == 0 || scale <= MaxVisibleScale) && (MinVisibleScale == 0 || scale >= MinVisibleScale);
         public Selection Selection { get; }
     }
 

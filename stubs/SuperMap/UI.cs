@@ -124,7 +124,7 @@ namespace SuperMap.UI
             foreach (Layer layer in Map.Layers)
             {
                 layer.Selection.Clear();
-                if (!layer.IsVisible || !layer.IsSelectable || !(layer.Dataset is DatasetVector dv)) continue;
+                if (!layer.IsVisibleAt(Map.Scale) || !layer.IsSelectable || !(layer.Dataset is DatasetVector dv)) continue;
                 using (Recordset rs = dv.Query(geometry, 0, CursorType.Static))
                     for (rs.MoveFirst(); !rs.IsEOF; rs.MoveNext()) layer.Selection.IDs.Add(rs.GetID());
             }
@@ -144,7 +144,7 @@ namespace SuperMap.UI
             int pointLayer = 0;
             foreach (Layer layer in Map.Layers)
             {
-                if (!layer.IsVisible || !(layer.Dataset is DatasetVector dv)) continue;
+                if (!layer.IsVisibleAt(Map.Scale) || !(layer.Dataset is DatasetVector dv)) continue;
                 Color color = dv.Type == DatasetType.Point ? PointColors[pointLayer++ % PointColors.Length]
                             : dv.Type == DatasetType.Line ? Color.RoyalBlue : Color.Gray;
                 using (var pen = new Pen(color, dv.Type == DatasetType.Line ? 2 : 1))

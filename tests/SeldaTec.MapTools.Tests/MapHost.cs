@@ -20,9 +20,13 @@ namespace SeldaTec.MapTools.Tests
         public static string DataPath =>
             Path.Combine(Path.GetDirectoryName(new Uri(typeof(MapHost).Assembly.CodeBase).LocalPath), "data", "GSGW.xml");
 
+        /// <summary>Starts on a copy of the sample datasource, so that edits stay in the test.</summary>
         public static MainForm Start()
         {
-            var main = new MainForm(DataPath);
+            foreach (Form left in Application.OpenForms.Cast<Form>().ToList()) left.Dispose();
+            string copy = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.Copy(DataPath, copy);
+            var main = new MainForm(copy);
             main.Show();
             return main;
         }

@@ -62,7 +62,7 @@ namespace SeldaTec.MapBasic
                 .Where(t => !t.IsAbstract && (typeof(ConditionPanel).IsAssignableFrom(t) || typeof(BasicToolBar).IsAssignableFrom(t))
                             && t.Namespace != null && t.Namespace.StartsWith("SeldaTec.MapTools.Conditions."))
                 .OrderBy(t => t.Name);
-            foreach (var folder in tools.GroupBy(t => t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1)))
+            foreach (var folder in tools.GroupBy(t => t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1)).OrderBy(g => FolderCaptions.Keys.ToList().IndexOf(g.Key)))
             {
                 var menu = new ToolStripMenuItem(FolderCaptions.TryGetValue(folder.Key, out string caption) ? caption : folder.Key);
                 foreach (Type type in folder)

@@ -55,10 +55,11 @@ namespace SeldaTec.MapBasic.Conditions
             if (panel.IsLoadBtnOKClick && !closePending) btnOK.PerformClick();
         }
 
-        /// <summary>执行 Do：false 保持打开，true 关闭，表格在结果窗口中展示。</summary>
+        /// <summary>执行 Do 并刷新地图：false 保持打开，true 关闭，表格在结果窗口中展示。</summary>
         private void RunDo()
         {
             object result = panel.Do(null);
+            panel.MapControl?.Map.Refresh();
             var tables = result is DataTable table ? new List<DataTable> { table } : result as List<DataTable>;
             if (tables != null && panel.IsShowResultWindow)
                 new ResultWindow(panel.ConditionPanelName, tables).Show(Owner);
