@@ -22,7 +22,8 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
         private ToolStripMenuItem PicUpload;
         private ToolStripMenuItem PicDelete;
 
-        private String imgNoPath = Paths.ApplicationResourcesDir + "\\no.png";
+        // Joined with the system's separator: a "\\" in the path keeps the picture from loading under Mono.
+        private String imgNoPath = System.IO.Path.Combine(Paths.ApplicationResourcesDir, "no.png");
         private PictureBox picbox4;
         private PictureBox picbox3;
         /// <summary> 

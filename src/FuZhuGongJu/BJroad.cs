@@ -77,7 +77,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             MapControl.Map.Refresh();
             // Re-running OnLoad re-queries the whole dataset into a new recordset and rebinds the
             // grid, so the added row appears. The earlier recordset is not disposed here.
-            base.OnLoad(e);
+            OnLoad(e);
         }
 
         private void uiButtonUpdate_Click(object sender, EventArgs e)
@@ -100,7 +100,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 rd.SetFieldValue("name", uitbName.Text);
                 ComsStatic.ShowUIMessageTipOKorError(rd.Update(), "交通道路编辑");
                 uitbName.Text = "";
-                base.OnLoad(e);
+                OnLoad(e);
             }
             else
             {
@@ -120,7 +120,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             {
                 ComsStatic.ShowUIMessageTipOKorError(rd.Delete(), "交通道路删除");
                 uitbName.Text = "";
-                base.OnLoad(e);
+                OnLoad(e);
             }
             else
             {

@@ -1,5 +1,6 @@
 using Sunny.UI;
 using SuperMap.Data;
+using SuperMap.Mapping;
 using SuperMap.UI;
 using System;
 using System.Collections.Generic;
@@ -7,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using SeldaTec.MapBasic;
 using SeldaTec.MapBasic.Conditions;
+using Action = SuperMap.UI.Action;
 
 namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
 {

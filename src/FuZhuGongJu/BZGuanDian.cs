@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using SeldaTec.MapBasic;
 using SeldaTec.MapBasic.Conditions;
+using Action = SuperMap.UI.Action;
 
 namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
 {

@@ -31,6 +31,15 @@ namespace Sunny.UI
         public UIStyle Style { get; set; }
     }
 
+    public class UIPanel : Panel
+    {
+        public ContentAlignment TextAlignment { get; set; }
+    }
+
+    public class UIContextMenuStrip : ContextMenuStrip
+    {
+    }
+
     public enum UIDropDownStyle { DropDown, DropDownList }
 
     public class UIButton : Button
@@ -132,6 +141,15 @@ namespace Sunny.UI
 
         public bool ShowGridLine { get; set; }
         public bool ShowRect { get; set; }
+
+        /// <summary>Rows get room for the fallback font of Chinese text, which is taller than the designed row height.</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in Rows) row.Height = Math.Max(row.Height, Font.Height * 3 / 2);
+            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            ColumnHeadersHeight = Math.Max(ColumnHeadersHeight, Font.Height * 3 / 2);
+            base.OnDataBindingComplete(e);
+        }
 
         public int SelectedIndex
         {

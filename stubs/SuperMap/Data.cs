@@ -13,6 +13,8 @@ using NetTopologySuite.Geometries;
 using NetTopologySuite.IO;
 using NtsGeometry = NetTopologySuite.Geometries.Geometry;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("SeldaTec.MapTools.Tests")]
+
 namespace SuperMap.Data
 {
     public struct Point2D
@@ -32,6 +34,7 @@ namespace SuperMap.Data
         private readonly List<Point2D> points = new List<Point2D>();
         public Point2Ds() { }
         public int Count => points.Count;
+        public Point2D this[int index] => points[index];
         public int Add(Point2D point) { points.Add(point); return points.Count - 1; }
         public IEnumerator<Point2D> GetEnumerator() => points.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => points.GetEnumerator();
@@ -69,6 +72,18 @@ namespace SuperMap.Data
         {
             get { var e = Nts.EnvelopeInternal; return new Rectangle2D(e.MinX, e.MinY, e.MaxX, e.MaxY); }
         }
+        /// <summary>A point on the geometry: a line's middle, a region's interior point.</summary>
+        public Point2D InnerPoint
+        {
+            get
+            {
+                Coordinate c = Nts is ILineal && Nts.Length > 0
+                    ? new NetTopologySuite.LinearReferencing.LengthIndexedLine(Nts).ExtractPoint(Nts.Length / 2)
+                    : Nts.InteriorPoint.Coordinate;
+                return new Point2D(c.X, c.Y);
+            }
+        }
+
         public Geometry Clone()
         {
             Geometry copy = FromNts(Nts.Copy());
@@ -98,7 +113,85 @@ namespace SuperMap.Data
 
     public class GeoLine : Geometry
     {
-        internal GeoLine() { }
+        public GeoLine() { Nts = Factory.CreateMultiLineString(); }
+        public GeoLine(Point2Ds points) { Nts = Factory.CreateLineString(ToCoordinates(points)); }
+        public double Length => Nts.Length;
+        public int PartCount => Nts.NumGeometries;
+        public Point2Ds this[int partIndex]
+        {
+            get
+            {
+                var part = new Point2Ds();
+                foreach (Coordinate c in Nts.GetGeometryN(partIndex).Coordinates) part.Add(new Point2D(c.X, c.Y));
+                return part;
+            }
+        }
+        public int AddPart(Point2Ds part)
+        {
+            var parts = Enumerable.Range(0, Nts.NumGeometries).Select(i => (LineString)Nts.GetGeometryN(i)).Where(l => !l.IsEmpty).ToList();
+            parts.Add(Factory.CreateLineString(ToCoordinates(part)));
+            Nts = Factory.CreateMultiLineString(parts.ToArray());
+            return parts.Count - 1;
+        }
+    }
+
+    public class TextPart
+    {
+        public Point2D AnchorPoint { get; set; }
+        public string Text { get; set; }
+    }
+
+    /// <summary>
+    /// Text on the map: parts anchored at their bottom-left point, the height (TextStyle.FontHeight) in map
+    /// units, turned by Rotate. Its geometry is the outline of each part's text block.
+    /// </summary>
+    public class GeoText : Geometry
+    {
+        internal readonly List<TextPart> Parts = new List<TextPart>();
+        internal double Angle;
+        internal Point2D RotationBase;
+
+        public GeoText() { Nts = Factory.CreateGeometryCollection(); }
+        public GeoText(TextPart part, TextStyle style) : this() { TextStyle = style; AddPart(part); }
+
+        public TextStyle TextStyle { get; set; } = new TextStyle();
+
+        /// <summary>Adds a copy of the part.</summary>
+        public int AddPart(TextPart part)
+        {
+            Parts.Add(new TextPart { AnchorPoint = part.AnchorPoint, Text = part.Text });
+            Outline();
+            return Parts.Count - 1;
+        }
+
+        /// <summary>Turns the text by the angle in degrees (anticlockwise) about the base point.</summary>
+        public void Rotate(Point2D basePoint, double angle)
+        {
+            RotationBase = basePoint;
+            Angle += angle;
+            Outline();
+        }
+
+        /// <summary>The size of a text block in map units: CJK characters as wide as high, others 0.6 of that.</summary>
+        internal static SizeF BlockSize(string text, double height)
+        {
+            string[] lines = (text ?? "").TrimEnd('\r', '\n').Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            return new SizeF((float)(lines.Max(l => l.Sum(c => c < 128 ? 0.6 : 1.0)) * height), (float)(lines.Length * height * 1.2));
+        }
+
+        private void Outline()
+        {
+            var boxes = Parts.Select(p =>
+            {
+                SizeF size = BlockSize(p.Text, TextStyle.FontHeight);
+                double x = p.AnchorPoint.X, y = p.AnchorPoint.Y;
+                return (NtsGeometry)Factory.ToGeometry(new Envelope(x, x + size.Width, y, y + size.Height));
+            }).ToArray();
+            NtsGeometry outline = Factory.CreateGeometryCollection(boxes);
+            if (Angle != 0)
+                outline = NetTopologySuite.Geometries.Utilities.AffineTransformation.RotationInstance(Angle * Math.PI / 180, RotationBase.X, RotationBase.Y).Transform(outline);
+            Nts = outline;
+        }
     }
 
     public class GeoRegion : Geometry
@@ -112,6 +205,8 @@ namespace SuperMap.Data
             Nts = Factory.CreatePolygon(ring.ToArray());
         }
         public int PartCount => Nts.NumGeometries;
+        public double Area => Nts.Area;
+        public double Perimeter => Nts.Length;
     }
 
     public enum TextAlignment { TopLeft, MiddleCenter, BottomLeft }
@@ -309,6 +404,8 @@ namespace SuperMap.Data
 
         public Recordset Query(string attributeFilter, CursorType cursorType) => new Recordset(this, Select(attributeFilter));
 
+        internal Recordset QueryIDs(IEnumerable<int> ids) => new Recordset(this, Select("").Where(r => ids.Contains((int)r["SmID"])).ToList());
+
         public FieldInfos FieldInfos => new FieldInfos(Table.Columns.Cast<DataColumn>());
 
         public double Statistic(string fieldName, StatisticMode mode) => Query("", CursorType.Static).Statistic(fieldName, mode);
@@ -468,6 +565,7 @@ namespace SuperMap.Data
             return value == DBNull.Value ? null : value;
         }
         public Geometry GetGeometry() => Dataset.GetGeometry(rows[position])?.Clone();
+        public double GetDouble(string fieldName) => Convert.ToDouble(GetFieldValue(fieldName) ?? 0d);
         public void Close() { }
         public void Dispose() { }
     }

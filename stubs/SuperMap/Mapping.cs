@@ -63,6 +63,9 @@ namespace SuperMap.Mapping
         public void Refresh() => Control?.Invalidate();
 
         public void RefreshTrackingLayer() => Refresh();
+
+        /// <summary>One selection per layer that has selected records.</summary>
+        public Selection[] FindSelection(bool flag) => Layers.Select(l => l.Selection).Where(s => s.Count > 0).ToArray();
     }
 
     public class Layers : IEnumerable<Layer>
@@ -113,6 +116,8 @@ namespace SuperMap.Mapping
         public DatasetVector Dataset { get; }
         public int Count => IDs.Count;
         public void Clear() => IDs.Clear();
+        /// <summary>The selected records, which can be edited.</summary>
+        public Recordset ToRecordset() => Dataset.QueryIDs(IDs);
     }
 
     /// <summary>Geometries drawn over the map, each with a tag; several may share one.</summary>

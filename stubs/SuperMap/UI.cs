@@ -16,14 +16,26 @@ using NtsGeometry = NetTopologySuite.Geometries.Geometry;
 
 namespace SuperMap.UI
 {
-    public enum Action { Pan, Select2, CreatePolygon, CreateRectangle, CreateCircle }
+    public enum Action { Pan, Select2, SelectPoint, SelectCircle, CreateLine, CreatePolygon, CreateRectangle, CreateCircle }
+
+    public delegate void TrackingEventHandler(object sender, TrackingEventArgs e);
+
+    /// <summary>The map position while a line or polygon is sketched.</summary>
+    public class TrackingEventArgs : EventArgs
+    {
+        public TrackingEventArgs(double x, double y) { X = x; Y = y; }
+        public double X { get; }
+        public double Y { get; }
+    }
 
     public delegate void TrackedEventHandler(object sender, TrackedEventArgs e);
 
     public class TrackedEventArgs : EventArgs
     {
-        public TrackedEventArgs(SuperMap.Data.Geometry geometry) { Geometry = geometry; }
+        public TrackedEventArgs(SuperMap.Data.Geometry geometry, double azimuth = 0) { Geometry = geometry; Azimuth = azimuth; }
         public SuperMap.Data.Geometry Geometry { get; }
+        /// <summary>For a line, the direction from its first to its last point in degrees clockwise from north.</summary>
+        public double Azimuth { get; }
     }
 
     public class MapControl : UserControl
@@ -44,6 +56,7 @@ namespace SuperMap.UI
         public Map Map { get; }
 
         public event TrackedEventHandler Tracked;
+        public event TrackingEventHandler Tracking;
 
         public Action Action
         {
@@ -54,11 +67,17 @@ namespace SuperMap.UI
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            Focus();
             mouseDown = mouseNow = e.Location;
             dragging = e.Button == MouseButtons.Left;
-            if (Action != Action.CreatePolygon || e.Button != MouseButtons.Left) return;
-            if (e.Clicks == 1) sketch.Add(Map.PixelToMap(e.Location));
-            else if (sketch.Count >= 3) FinishPolygon();
+            if ((Action != Action.CreatePolygon && Action != Action.CreateLine) || e.Button != MouseButtons.Left) return;
+            Point2D p = Map.PixelToMap(e.Location);
+            if (e.Clicks == 1)
+            {
+                sketch.Add(p);
+                Tracking?.Invoke(this, new TrackingEventArgs(p.X, p.Y));
+            }
+            else if (sketch.Count >= (Action == Action.CreateLine ? 2 : 3)) FinishSketch();
             Invalidate();
         }
 
@@ -71,16 +90,35 @@ namespace SuperMap.UI
                 Map.Center = new Point2D(Map.Center.X - (b.X - a.X), Map.Center.Y - (b.Y - a.Y));
             }
             mouseNow = e.Location;
+            if (sketch.Count > 0)
+            {
+                Point2D p = Map.PixelToMap(e.Location);
+                Tracking?.Invoke(this, new TrackingEventArgs(p.X, p.Y));
+            }
             if (dragging || sketch.Count > 0) Invalidate();
         }
 
+        /// <summary>A press of a select action is finished by whichever comes first, MouseClick or MouseUp
+        /// (Mono raises MouseClick first), so the MouseClick handlers see the new selection.</summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            FinishSelect(e.Location);
+            base.OnMouseClick(e);
+        }
+
+        private void FinishSelect(Point at)
+        {
+            if (!dragging || (Action != Action.Select2 && Action != Action.SelectPoint && Action != Action.SelectCircle)) return;
+            SelectIn(mouseDown, at);
+            dragging = false;
+        }
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            base.OnMouseUp(e);
-            if (dragging && Action == Action.Select2) SelectIn(mouseDown, e.Location);
             if (dragging && (Action == Action.CreateRectangle || Action == Action.CreateCircle) && e.Location != mouseDown)
                 Tracked?.Invoke(this, new TrackedEventArgs(new GeoRegion { Nts = DraggedShape(e.Location) }));
+            FinishSelect(e.Location);
             dragging = false;
+            base.OnMouseUp(e);
             Invalidate();
         }
 
@@ -103,31 +141,45 @@ namespace SuperMap.UI
             return SuperMap.Data.Geometry.Factory.CreatePoint(new Coordinate(a.X, a.Y)).Buffer(Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y)), 32);
         }
 
-        private void FinishPolygon()
+        private void FinishSketch()
         {
             var points = new Point2Ds();
             foreach (Point2D p in sketch) points.Add(p);
-            var region = new GeoRegion(points);
+            Point2D first = sketch[0], last = sketch[sketch.Count - 1];
+            double azimuth = (Math.Atan2(last.X - first.X, last.Y - first.Y) * 180 / Math.PI + 360) % 360;
+            SuperMap.Data.Geometry shape = Action == Action.CreateLine ? new GeoLine(points) : (SuperMap.Data.Geometry)new GeoRegion(points);
             sketch.Clear();
-            Tracked?.Invoke(this, new TrackedEventArgs(region));
+            Tracked?.Invoke(this, new TrackedEventArgs(shape, azimuth));
         }
 
-        /// <summary>Selects in every visible, selectable layer what touches the dragged rectangle, or lies within 4 pixels of a click.</summary>
+        /// <summary>
+        /// Selects in the visible, selectable layers: a click (or SelectPoint) the one record of the topmost layer
+        /// nearest the pointer within 4 pixels; a dragged rectangle (Select2) or circle (SelectCircle, centre at the press) all it touches.
+        /// </summary>
         private void SelectIn(Point a, Point b)
         {
             Point2D p = Map.PixelToMap(a), q = Map.PixelToMap(b);
-            var envelope = new Envelope(p.X, q.X, p.Y, q.Y);
-            bool click = Math.Abs(a.X - b.X) < 3 && Math.Abs(a.Y - b.Y) < 3;
-            NtsGeometry area = click ? SuperMap.Data.Geometry.Factory.CreatePoint(new Coordinate(p.X, p.Y)).Buffer(4 * Map.Resolution)
-                                     : SuperMap.Data.Geometry.Factory.ToGeometry(envelope);
+            NtsGeometry press = SuperMap.Data.Geometry.Factory.CreatePoint(new Coordinate(p.X, p.Y));
+            bool click = Action == Action.SelectPoint || (Math.Abs(a.X - b.X) < 3 && Math.Abs(a.Y - b.Y) < 3);
+            NtsGeometry area = click ? press.Buffer(4 * Map.Resolution)
+                : Action == Action.SelectCircle ? press.Buffer(Math.Sqrt((q.X - p.X) * (q.X - p.X) + (q.Y - p.Y) * (q.Y - p.Y)), 32)
+                : SuperMap.Data.Geometry.Factory.ToGeometry(new Envelope(p.X, q.X, p.Y, q.Y));
             var geometry = new GeoRegion { Nts = area };
-            foreach (Layer layer in Map.Layers)
+            (Layer Layer, int ID, double Distance) nearest = (null, 0, double.MaxValue);
+            foreach (Layer layer in Map.Layers.Reverse())
             {
                 layer.Selection.Clear();
                 if (!layer.IsVisibleAt(Map.Scale) || !layer.IsSelectable || !(layer.Dataset is DatasetVector dv)) continue;
                 using (Recordset rs = dv.Query(geometry, 0, CursorType.Static))
-                    for (rs.MoveFirst(); !rs.IsEOF; rs.MoveNext()) layer.Selection.IDs.Add(rs.GetID());
+                    for (rs.MoveFirst(); !rs.IsEOF; rs.MoveNext())
+                    {
+                        double distance = rs.GetGeometry().Nts.Distance(press);
+                        if (!click) layer.Selection.IDs.Add(rs.GetID());
+                        else if (distance < nearest.Distance && (nearest.Layer == null || nearest.Layer == layer)) nearest = (layer, rs.GetID(), distance);
+                    }
             }
+            nearest.Layer?.Selection.IDs.Add(nearest.ID);
+            Invalidate();
         }
 
         protected override void OnResize(EventArgs e)
@@ -162,11 +214,39 @@ namespace SuperMap.UI
             {
                 GeoStyle style = item.Value.Style ?? new GeoStyle { LineColor = Color.Red };
                 Color fillColor = style.FillForeColor.IsEmpty ? Color.Transparent : Color.FromArgb(255 * style.FillOpaqueRate / 100, style.FillForeColor);
-                using (var pen = new Pen(style.LineColor, (float)Math.Max(1, style.LineWidth * 96 / 25.4)))
-                using (var fill = new SolidBrush(fillColor))
-                    Draw(g, item.Value.Nts, pen, fill, 9);
+                if (item.Value is GeoText text) DrawText(g, text);
+                else
+                    using (var pen = new Pen(style.LineColor, (float)Math.Max(1, style.LineWidth * 96 / 25.4)))
+                    using (var fill = new SolidBrush(fillColor))
+                        Draw(g, item.Value.Nts, pen, fill, 9);
             }
             DrawRubberBand(g);
+        }
+
+        /// <summary>Each part's lines from its anchor (bottom left) upwards, in the text style, turned by the text's angle.</summary>
+        private void DrawText(Graphics g, GeoText text)
+        {
+            TextStyle style = text.TextStyle ?? new TextStyle();
+            float height = (float)(style.FontHeight / Map.Resolution);
+            if (height < 2) return;
+            var fontStyle = (style.Bold ? FontStyle.Bold : 0) | (style.Italic ? FontStyle.Italic : 0) | (style.Underline ? FontStyle.Underline : 0);
+            using (var font = new Font(style.FontName ?? "微软雅黑", height, fontStyle, GraphicsUnit.Pixel))
+            using (var brush = new SolidBrush(style.ForeColor))
+                foreach (TextPart part in text.Parts)
+                {
+                    var state = g.Save();
+                    PointF anchor = Map.MapToPixel(part.AnchorPoint.X, part.AnchorPoint.Y);
+                    if (text.Angle != 0)
+                    {
+                        PointF pivot = Map.MapToPixel(text.RotationBase.X, text.RotationBase.Y);
+                        g.TranslateTransform(pivot.X, pivot.Y);
+                        g.RotateTransform((float)-text.Angle);
+                        g.TranslateTransform(-pivot.X, -pivot.Y);
+                    }
+                    SizeF size = GeoText.BlockSize(part.Text, style.FontHeight);
+                    g.DrawString((part.Text ?? "").TrimEnd('\r', '\n'), font, brush, anchor.X, anchor.Y - (float)(size.Height / Map.Resolution));
+                    g.Restore(state);
+                }
         }
 
         private void DrawRubberBand(Graphics g)
@@ -180,6 +260,11 @@ namespace SuperMap.UI
                 }
                 else if (dragging && (Action == Action.CreateRectangle || Action == Action.CreateCircle) && mouseNow != mouseDown)
                     Draw(g, DraggedShape(mouseNow), pen, null, 0);
+                else if (dragging && Action == Action.SelectCircle && mouseNow != mouseDown)
+                {
+                    Point2D a = Map.PixelToMap(mouseDown), b = Map.PixelToMap(mouseNow);
+                    Draw(g, SuperMap.Data.Geometry.Factory.CreatePoint(new Coordinate(a.X, a.Y)).Buffer(Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y)), 32), pen, null, 0);
+                }
                 else if (dragging && Action == Action.Select2)
                     g.DrawRectangle(pen, Math.Min(mouseDown.X, mouseNow.X), Math.Min(mouseDown.Y, mouseNow.Y), Math.Abs(mouseNow.X - mouseDown.X), Math.Abs(mouseNow.Y - mouseDown.Y));
             }

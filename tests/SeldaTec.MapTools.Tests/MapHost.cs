@@ -74,14 +74,38 @@ namespace SeldaTec.MapTools.Tests
         /// <summary>Drags the mouse on the main map between two map points, as the user draws a rectangle or circle.</summary>
         public static void Drag(MainForm main, double x1, double y1, double x2, double y2)
         {
-            MapControl map = main.MapControl;
-            Point2D origin = map.Map.PixelToMap(new System.Drawing.Point(0, 0)), unit = map.Map.PixelToMap(new System.Drawing.Point(1000, 1000));
-            System.Func<double, double, MouseEventArgs> at = (x, y) => new MouseEventArgs(MouseButtons.Left, 1,
-                (int)System.Math.Round((x - origin.X) * 1000 / (unit.X - origin.X)), (int)System.Math.Round((y - origin.Y) * 1000 / (unit.Y - origin.Y)), 0);
-            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            typeof(Control).GetMethod("OnMouseDown", flags).Invoke(map, new object[] { at(x1, y1) });
-            typeof(Control).GetMethod("OnMouseUp", flags).Invoke(map, new object[] { at(x2, y2) });
+            Mouse(main, "OnMouseDown", x1, y1);
+            Mouse(main, "OnMouseUp", x2, y2);
         }
+
+        /// <summary>A left click on the main map at a map point, with the events a real click raises.</summary>
+        public static void Click(MainForm main, double x, double y, int clicks = 1)
+        {
+            Mouse(main, "OnMouseDown", x, y, clicks);
+            Mouse(main, "OnMouseUp", x, y, clicks);
+            Mouse(main, "OnMouseClick", x, y, clicks);
+        }
+
+        /// <summary>Raises a mouse event of the main map at a map point.</summary>
+        public static void Mouse(MainForm main, string handler, double x, double y, int clicks = 1)
+        {
+            var map = main.MapControl.Map;
+            Point2D origin = map.PixelToMap(new System.Drawing.Point(0, 0)), unit = map.PixelToMap(new System.Drawing.Point(1000, 1000));
+            var args = new MouseEventArgs(MouseButtons.Left, clicks, (int)Math.Round((x - origin.X) * 1000 / (unit.X - origin.X)), (int)Math.Round((y - origin.Y) * 1000 / (unit.Y - origin.Y)), 0);
+            typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main.MapControl, new object[] { args });
+        }
+
+        /// <summary>Clicks the menu entry of a toolbar and returns it, shown over the map.</summary>
+        public static BasicToolBar OpenToolBar(MainForm main, string caption)
+        {
+            Open(main, caption);
+            Application.DoEvents();
+            return main.Controls.OfType<BasicToolBar>().Last();
+        }
+
+        /// <summary>The texts of the labels on the tracking layer.</summary>
+        public static List<string> Labels(MainForm main) =>
+            main.MapControl.Map.TrackingLayer.Items.Select(i => i.Value).OfType<GeoText>().SelectMany(t => t.Parts).Select(p => p.Text).ToList();
 
         public static void Tick(CheckedListBox list, params string[] items)
         {

@@ -44,16 +44,16 @@ namespace SeldaTec.MapTools.Tests
             {
                 Form host = Open(main, "管网标注字段配置");
                 var layer = Find<UIComboBox>(host, "uicbxLayer");
-                layer.SelectedItem = layer.Items.Cast<DoListItem>().Single(i => i.Key == "GSGX");
+                layer.SelectedItem = layer.Items.Cast<DoListItem>().Single(i => i.Key == "dvTZD");
                 var grid = Find<UIDataGridView>(host, "uidgvPeiZhi");
-                Assert.Equal(new[] { "cd", "cz", "gg", "gj", "yl" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["pzKey"].Value).OrderBy(k => k));
+                Assert.Equal(new[] { "cz", "fsw", "gg", "gj", "kj", "ms", "x", "xh", "y", "yl" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["pzKey"].Value).OrderBy(k => k));
 
                 grid.SelectedIndex = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["pzKey"].Value == "gj").Index;
                 Find<UITextBox>(host, "uitbBefore").Text = "管径:";
                 Find<UICheckBox>(host, "uicbBiaoZhu").Checked = true;
                 Find<Button>(host, "btnOK").PerformClick();
 
-                Recordset saved = ConfigOnDisk("pzlx='标注字段配置' AND gxlx='GSGX' AND valueEnable=1");
+                Recordset saved = ConfigOnDisk("pzlx='标注字段配置' AND gxlx='dvTZD' AND valueEnable=1");
                 Assert.Equal("gj", saved.GetFieldValue("pzKey"));
                 Assert.Equal("管径:", saved.GetFieldValue("valueBefore"));
             }

@@ -98,7 +98,7 @@ namespace SeldaTec.MapBasic
             toolBar.MapControl = MapControl;
             toolBar.Dock = DockStyle.Top;
             Controls.Add(toolBar);
-            MapControl.BringToFront();
+            Controls.SetChildIndex(toolBar, 1);
         }
 
         /// <summary>清除跟踪层与所有图层的选择</summary>

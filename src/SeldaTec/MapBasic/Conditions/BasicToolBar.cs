@@ -1,4 +1,7 @@
+using System;
 using System.Windows.Forms;
+using SuperMap.Data;
+using SuperMap.Mapping;
 using SuperMap.UI;
 
 namespace SeldaTec.MapBasic.Conditions
@@ -16,6 +19,8 @@ namespace SeldaTec.MapBasic.Conditions
             var close = new ToolStripButton("关闭") { Alignment = ToolStripItemAlignment.Right };
             close.Click += (s, e) => CloseToolBar();
             ToolStrip.Items.Add(close);
+            toolStripComboBoxLayer = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Visible = false };
+            ToolStrip.Items.Add(toolStripComboBoxLayer);
             Controls.Add(ToolStrip);
             Height = 32;
         }
@@ -28,11 +33,23 @@ namespace SeldaTec.MapBasic.Conditions
 
         public ToolStrip ToolStrip { get; }
 
-        /// <summary>主界面关闭工具条时触发</summary>
-        public virtual void AfterClose()
+        /// <summary>点图层选择框，IsShowToolStripComboBox 时显示，加载时填入点图层并选中第一项</summary>
+        protected ToolStripComboBox toolStripComboBoxLayer;
+
+        public bool IsShowToolStripComboBox { get; set; }
+
+        protected override void OnLoad(EventArgs e)
         {
-            if (MapControl != null) MapControl.Tracked -= ComsStatic.MapControl_Tracked_TrackingName;
+            base.OnLoad(e);
+            if (!IsShowToolStripComboBox) return;
+            toolStripComboBoxLayer.Visible = true;
+            foreach (Layer layer in ComsStatic.MapLayers)
+                if (layer.Dataset.Type == DatasetType.Point) toolStripComboBoxLayer.Items.Add(new DoListItem(layer.Dataset.Name, layer.Caption));
+            if (toolStripComboBoxLayer.Items.Count > 0) toolStripComboBoxLayer.SelectedIndex = 0;
         }
+
+        /// <summary>主界面关闭工具条时触发</summary>
+        public virtual void AfterClose() => ComsStatic.ResetMap(MapControl);
 
         /// <summary>执行 AfterClose，从主界面移除并释放工具条；可重复调用。</summary>
         public void CloseToolBar()

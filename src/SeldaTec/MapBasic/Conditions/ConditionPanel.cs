@@ -39,9 +39,6 @@ namespace SeldaTec.MapBasic.Conditions
         public virtual object Do(DockPanel dockPanel = null) => null;
 
         /// <summary>主界面关闭面板时触发</summary>
-        public virtual void AfterClose()
-        {
-            if (MapControl != null) MapControl.Tracked -= ComsStatic.MapControl_Tracked_TrackingName;
-        }
+        public virtual void AfterClose() => ComsStatic.ResetMap(MapControl);
     }
 }
