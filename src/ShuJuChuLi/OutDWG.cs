@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using SeldaTec.MapBasic;
 using SeldaTec.MapBasic.Conditions;
+using Action = SuperMap.UI.Action;
 namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
 {
     public partial class OutDWG : ConditionPanel
@@ -106,25 +107,25 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
 
             switch (fileType)
             {
-                case "CAD12":
+                case "AutoCAD12":
                     setDWG.Version = CADVersion.AutoCAD12;// 指定 DWG 或 DXF 版本号
                     break;
-                case "CAD13":
+                case "AutoCAD13":
                     setDWG.Version = CADVersion.AutoCAD13;// 指定 DWG 或 DXF 版本号
                     break;
-                case "CAD14":
+                case "AutoCAD14":
                     setDWG.Version = CADVersion.AutoCAD14;// 指定 DWG 或 DXF 版本号
 
                     break;
-                case "CAD2000":
+                case "AutoCAD2000":
                     setDWG.Version = CADVersion.AutoCAD2000;// 指定 DWG 或 DXF 版本号
 
                     break;
-                case "CAD2004":
+                case "AutoCAD2004":
                     setDWG.Version = CADVersion.AutoCAD2004;// 指定 DWG 或 DXF 版本号
 
                     break;
-                case "CAD2007":
+                case "AutoCAD2007":
                     setDWG.Version = CADVersion.AutoCAD2007;// 指定 DWG 或 DXF 版本号
                     break;
                 default:

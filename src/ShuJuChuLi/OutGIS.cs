@@ -119,7 +119,7 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                         setting.IsExportFieldName = true;
                         // The tag list is lowered and trimmed of edge commas before splitting, so
                         // ",a,B," yields "a" and "b" and no empty names.
-                        setting.IgnoreFieldNames = ComsStatic.HideEnableTag.ToLower().Trim(',').Split(",");
+                        setting.IgnoreFieldNames = ComsStatic.HideEnableTag.ToLower().Trim(',').Split(',');
                         // GB18030 keeps Chinese field names and values readable in the CSV.
                         setting.TargetFileCharset = Charset.GB18030;
                         setting.TargetFileType = outFileType;

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using SeldaTec.MapBasic;
 using SeldaTec.MapBasic.Conditions;
+using Action = SuperMap.UI.Action;
 namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
 {
     public partial class OutPicture : ConditionPanel

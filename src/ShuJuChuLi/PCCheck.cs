@@ -31,8 +31,10 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
         {
             ComsStatic.setUIDataGridView(uidgv, null);
             // dt is filled only by the CheckedChanged handler shared by both table-type radio
-            // buttons. The checks that call dt.Select depend on it.
+            // buttons. The checks that call dt.Select depend on it. The designer has already
+            // checked uirbtGD, so setting it again raises nothing: the handler is called here.
             uirbtGD.Checked = true;
+            uirbtGX_CheckedChanged(uirbtGD, e);
         }
 
         #region "控件事件"

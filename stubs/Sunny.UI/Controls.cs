@@ -24,6 +24,7 @@ namespace Sunny.UI
         public ContentAlignment TextAlignment { get; set; }
         public double Maximum { get; set; }
         public double Minimum { get; set; }
+        public bool AutoScroll { get; set; }
     }
 
     public class UILabel : Label
@@ -65,8 +66,10 @@ namespace Sunny.UI
         public ContentAlignment TextAlignment { get; set; }
     }
 
+    /// <summary>Padding (the designed glyph indent) is kept but not applied: the plain button draws its own glyph.</summary>
     public class UIRadioButton : RadioButton
     {
+        public new Padding Padding { get; set; }
         public Color RadioButtonColor { get; set; }
         public UIStyle Style { get; set; }
     }
@@ -74,13 +77,41 @@ namespace Sunny.UI
     public class UICheckBox : CheckBox
     {
         public UICheckBox() { AutoSize = true; }
+        /// <summary>Kept but not applied, as for UIRadioButton.</summary>
+        public new Padding Padding { get; set; }
         public UIStyle Style { get; set; }
         public string TagString { get; set; }
     }
 
-    /// <summary>Items added to the group show as radio options; radio buttons added to it are grouped as in a GroupBox.</summary>
+    /// <summary>
+    /// Items added to the group show as radio options in ColumnCount columns; picking one raises ValueChanged with
+    /// its index and text. Radio buttons added to it are grouped as in a GroupBox.
+    /// </summary>
     public class UIRadioButtonGroup : GroupBox
     {
+        public delegate void OnValueChanged(object sender, int index, string text);
+
+        public event OnValueChanged ValueChanged;
+
+        public UIRadioButtonGroup() { Items = new RadioItems(this); }
+
+        public RadioItems Items { get; }
+
+        public class RadioItems : System.Collections.ObjectModel.Collection<object>
+        {
+            private readonly UIRadioButtonGroup group;
+            internal RadioItems(UIRadioButtonGroup group) { this.group = group; }
+
+            protected override void InsertItem(int index, object item)
+            {
+                base.InsertItem(index, item);
+                int column = Math.Max(group.ColumnCount, 1), width = (group.Width - 10) / column;
+                var option = new RadioButton { Text = item.ToString(), AutoSize = true, Location = new Point(8 + index % column * width, 32 + index / column * 28) };
+                option.CheckedChanged += (s, e) => { if (option.Checked) group.ValueChanged?.Invoke(group, IndexOf(item), item.ToString()); };
+                group.Controls.Add(option);
+            }
+        }
+
         public Color FillColor { get; set; }
         public Color RectColor { get; set; }
         public UIStyle Style { get; set; }
@@ -88,13 +119,37 @@ namespace Sunny.UI
         public int ColumnCount { get; set; }
     }
 
-    /// <summary>Setting SelectedIndex raises SelectedIndexChanged; 0 on an empty list is ignored.</summary>
+    /// <summary>
+    /// Setting SelectedIndex raises SelectedIndexChanged; 0 on an empty list is ignored. Items are drawn here, with
+    /// room for the fallback font of Chinese text, which the plain drop-down list leaves out.
+    /// </summary>
     public class UIComboBox : ComboBox
     {
+        public UIComboBox()
+        {
+            DrawMode = DrawMode.OwnerDrawFixed;
+            ItemHeight = Font.Height * 3 / 2;
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            ItemHeight = Font.Height * 3 / 2;
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                using (var brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(GetItemText(Items[e.Index]), e.Font, brush, e.Bounds.X, e.Bounds.Y + 1);
+            base.OnDrawItem(e);
+        }
+
         public Color FillColor { get; set; }
         public Color RectColor { get; set; }
         public UIStyle Style { get; set; }
         public ContentAlignment TextAlignment { get; set; }
+        public string TagString { get; set; }
         public new UIDropDownStyle DropDownStyle
         {
             get => base.DropDownStyle == ComboBoxStyle.DropDownList ? UIDropDownStyle.DropDownList : UIDropDownStyle.DropDown;
@@ -185,6 +240,27 @@ namespace Sunny.UI
         public event EventHandler ItemDoubleClick;
     }
 
+    /// <summary>A small window with a message, shown without blocking while work runs on the calling thread.</summary>
+    public static class UIWaitFormService
+    {
+        private static Form wait;
+
+        public static void ShowWaitForm(string text)
+        {
+            HideWaitForm();
+            wait = new Form { FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, ShowInTaskbar = false, TopMost = true, StartPosition = FormStartPosition.CenterScreen, Size = new Size(320, 90) };
+            wait.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font("微软雅黑", 11F) });
+            wait.Show();
+            wait.Refresh();
+        }
+
+        public static void HideWaitForm()
+        {
+            wait?.Close();
+            wait = null;
+        }
+    }
+
     /// <summary>A short notice that shows its text without blocking and closes itself after the delay.</summary>
     public static class UIMessageTip
     {
@@ -192,6 +268,8 @@ namespace Sunny.UI
             Show(text, delay, Color.FromArgb(230, 80, 80));
 
         public static void ShowOk(string text, int delay = 1000) => Show(text, delay, Color.FromArgb(110, 190, 40));
+
+        public static void ShowWarning(string text, int delay = 1000) => Show(text, delay, Color.FromArgb(220, 155, 40));
 
         private static void Show(string text, int delay, Color color)
         {

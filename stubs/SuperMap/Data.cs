@@ -298,7 +298,7 @@ namespace SuperMap.Data
         private Datasource(DataSet data)
         {
             Data = data;
-            Datasets = new Datasets();
+            Datasets = new Datasets(this);
             DataTable register = data.Tables["_datasets"];
             if (register == null) return;
             foreach (DataRow row in register.Rows)
@@ -328,9 +328,39 @@ namespace SuperMap.Data
         }
     }
 
+    public class DatasetVectorInfo
+    {
+        public string Name { get; set; }
+        public DatasetType Type { get; set; }
+    }
+
     public class Datasets : IEnumerable<Dataset>
     {
         private readonly List<Dataset> items = new List<Dataset>();
+        private readonly Datasource owner;
+        internal Datasets(Datasource owner) { this.owner = owner; }
+
+        /// <summary>The name itself when no dataset has it, otherwise the name with the first free number.</summary>
+        public string GetAvailableDatasetName(string name)
+        {
+            string free = name;
+            for (int i = 1; this[free] != null; i++) free = name + "_" + i;
+            return free;
+        }
+
+        /// <summary>A new empty dataset (SmID and geometry; a CAD dataset also keeps each record's source layer).</summary>
+        public DatasetVector Create(DatasetVectorInfo info)
+        {
+            var table = new DataTable(info.Name);
+            table.Columns.Add("SmID", typeof(int));
+            table.Columns.Add("SmGeometry", typeof(string));
+            if (info.Type == DatasetType.CAD) table.Columns.Add("Layer", typeof(string));
+            owner.Data.Tables.Add(table);
+            var dataset = new DatasetVector(owner, table, info.Type, info.Name);
+            Add(dataset);
+            return dataset;
+        }
+
         internal void Add(Dataset dataset) => items.Add(dataset);
         public int Count => items.Count;
         /// <summary>Null for a missing name.</summary>
@@ -403,6 +433,34 @@ namespace SuperMap.Data
         }
 
         public Recordset Query(string attributeFilter, CursorType cursorType) => new Recordset(this, Select(attributeFilter));
+
+        /// <summary>Adds the source's fields (name, type, caption) that this dataset lacks; the link fields are not used.</summary>
+        public bool AppendFields(DatasetVector source, string sourceLinkField, string targetLinkField, string[] fields)
+        {
+            foreach (string name in fields)
+            {
+                DataColumn column = source.Table.Columns[name];
+                if (column != null && !Table.Columns.Contains(name)) Table.Columns.Add(column.ColumnName, column.DataType).Caption = column.Caption;
+            }
+            return true;
+        }
+
+        /// <summary>Copies the records of the recordset: geometry and the fields of the same name; a CAD dataset notes their dataset.</summary>
+        public bool Append(Recordset source)
+        {
+            int id = Table.Rows.Count == 0 ? 0 : Table.Rows.Cast<DataRow>().Max(r => (int)r["SmID"]);
+            for (source.MoveFirst(); !source.IsEOF; source.MoveNext())
+            {
+                DataRow from = source.Current, row = Table.NewRow();
+                foreach (DataColumn column in Table.Columns)
+                    if (column.ColumnName != "SmID" && from.Table.Columns.Contains(column.ColumnName)) row[column] = from[column.ColumnName];
+                row["SmID"] = ++id;
+                if (Type == DatasetType.CAD) row["Layer"] = source.Dataset.Name;
+                Table.Rows.Add(row);
+            }
+            Datasource.Save();
+            return true;
+        }
 
         internal Recordset QueryIDs(IEnumerable<int> ids) => new Recordset(this, Select("").Where(r => ids.Contains((int)r["SmID"])).ToList());
 
@@ -493,6 +551,7 @@ namespace SuperMap.Data
         public bool MoveFirst() { position = 0; return !IsEOF; }
         public bool MoveNext() { if (!IsEOF) position++; return !IsEOF; }
         public int GetID() => (int)rows[position]["SmID"];
+        internal DataRow Current => rows[position];
 
         private DataRow editing;
 

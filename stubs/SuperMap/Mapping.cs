@@ -10,6 +10,8 @@ using SuperMap.Data;
 
 namespace SuperMap.Mapping
 {
+    public enum ImageType { JPG, BMP, PNG }
+
     public class Map
     {
         internal System.Windows.Forms.Control Control;
@@ -63,6 +65,35 @@ namespace SuperMap.Mapping
         public void Refresh() => Control?.Invalidate();
 
         public void RefreshTrackingLayer() => Refresh();
+
+        /// <summary>When enabled, the map is drawn only inside ClipRegion.</summary>
+        public bool IsClipRegionEnabled { get; set; }
+        public GeoRegion ClipRegion { get; set; }
+
+        /// <summary>Draws the current view (bounds as shown) to an image file of the type; false when it can't be written.</summary>
+        public bool OutputMapToFile(string fileName, ImageType type, int dpi, Rectangle2D bounds, bool flag)
+        {
+            var control = (SuperMap.UI.MapControl)Control;
+            try
+            {
+                using (var image = new Bitmap(Math.Max(1, control.ClientSize.Width), Math.Max(1, control.ClientSize.Height)))
+                {
+                    using (Graphics g = Graphics.FromImage(image))
+                    {
+                        g.Clear(Color.White);
+                        control.Render(g);
+                    }
+                    image.SetResolution(dpi, dpi);
+                    image.Save(fileName, type == ImageType.PNG ? System.Drawing.Imaging.ImageFormat.Png
+                        : type == ImageType.BMP ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                return true;
+            }
+            catch (Exception e) when (e is System.Runtime.InteropServices.ExternalException || e is System.IO.IOException || e is UnauthorizedAccessException || e is ArgumentException)
+            {
+                return false;
+            }
+        }
 
         /// <summary>One selection per layer that has selected records.</summary>
         public Selection[] FindSelection(bool flag) => Layers.Select(l => l.Selection).Where(s => s.Count > 0).ToArray();

@@ -191,8 +191,21 @@ namespace SuperMap.UI
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Graphics g = e.Graphics;
+            Render(e.Graphics);
+            DrawRubberBand(e.Graphics);
+        }
+
+        /// <summary>Draws the layers, selections and tracking layer, inside the clip region when it is enabled.</summary>
+        internal void Render(Graphics g)
+        {
             g.SmoothingMode = SmoothingMode.AntiAlias;
+            if (Map.IsClipRegionEnabled && Map.ClipRegion != null)
+                using (var clip = new GraphicsPath())
+                {
+                    for (int i = 0; i < Map.ClipRegion.Nts.NumGeometries; i++)
+                        clip.AddPolygon(ToPixels(((Polygon)Map.ClipRegion.Nts.GetGeometryN(i)).ExteriorRing.Coordinates));
+                    g.SetClip(clip);
+                }
             int pointLayer = 0;
             foreach (Layer layer in Map.Layers)
             {
@@ -220,7 +233,7 @@ namespace SuperMap.UI
                     using (var fill = new SolidBrush(fillColor))
                         Draw(g, item.Value.Nts, pen, fill, 9);
             }
-            DrawRubberBand(g);
+            g.ResetClip();
         }
 
         /// <summary>Each part's lines from its anchor (bottom left) upwards, in the text style, turned by the text's angle.</summary>

@@ -61,7 +61,9 @@ namespace SeldaTec.MapTools.Tests
         public static List<DataTable> Results(Form window) =>
             window != null ? All<DataGridView>(window).Select(g => (DataTable)g.DataSource).ToList() : null;
 
-        private static IEnumerable<T> All<T>(Control parent) where T : Control =>
+        public static IEnumerable<Control> All(Control parent) => All<Control>(parent);
+
+        public static IEnumerable<T> All<T>(Control parent) where T : Control =>
             parent.Controls.OfType<T>().Concat(parent.Controls.Cast<Control>().SelectMany(All<T>));
 
         /// <summary>Draws a region on the main map as the 绘制区域 button does.</summary>
@@ -106,6 +108,25 @@ namespace SeldaTec.MapTools.Tests
         /// <summary>The texts of the labels on the tracking layer.</summary>
         public static List<string> Labels(MainForm main) =>
             main.MapControl.Map.TrackingLayer.Items.Select(i => i.Value).OfType<GeoText>().SelectMany(t => t.Parts).Select(p => p.Text).ToList();
+
+        /// <summary>Answers the next open or save file dialog with the path, as a user typing it and pressing the dialog's button.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
+                if (dialog == null) return;
+                timer.Dispose();
+                All<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+        }
+
+        /// <summary>The text of the newest message tip on the screen.</summary>
+        public static string LastTip() =>
+            Application.OpenForms.Cast<Form>().Where(f => f.FormBorderStyle == FormBorderStyle.None).Select(f => All<Label>(f).FirstOrDefault()?.Text).LastOrDefault(t => t != null);
 
         public static void Tick(CheckedListBox list, params string[] items)
         {

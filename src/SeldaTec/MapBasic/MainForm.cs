@@ -27,6 +27,9 @@ namespace SeldaTec.MapBasic
         {
             ("SercherTJ", "空间条件查询", "isGeo", true),
             ("StatisticsTJ", "区域条件统计", "isGeo", true),
+            ("OutDWG", "区域输出CAD文件", "isGeo", true),
+            ("OutGIS", "区域输出GIS数据文件", "isGeo", true),
+            ("OutPicture", "区域导出图片", "isGeo", true),
         };
 
         public MainForm(string datasourcePath)
