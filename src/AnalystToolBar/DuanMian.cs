@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using SeldaTec.MapBasic;
 using SeldaTec.MapBasic.Conditions;
+using Action = SuperMap.UI.Action;
 using Sunny.UI;
 
 namespace SeldaTec.MapTools.Conditions.AnalystToolBar

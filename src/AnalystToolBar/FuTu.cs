@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using SeldaTec.MapBasic.Conditions;
+using Action = SuperMap.UI.Action;
 using SeldaTec.MapBasic;
 
 using SeldaTec.Commons.WinForms;

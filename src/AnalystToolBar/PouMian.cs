@@ -103,9 +103,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             {
                 TableName = "DuanMianAnalystResult"
             };
-            dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "dmgc", Caption = "地面高程(M)" });
-            dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "gdgc", Caption = "管顶高程(M)" });
-            dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "gdms", Caption = "管点埋深(M)" });
+            dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "dmgc", Caption = "地面高程(M)", DataType = System.Type.GetType("System.Double") });
+            dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "gdgc", Caption = "管顶高程(M)", DataType = System.Type.GetType("System.Double") });
+            dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "gdms", Caption = "管点埋深(M)", DataType = System.Type.GetType("System.Double") });
             dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "gxgj", Caption = "管线管径(MM)" });
             dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "gxcd", Caption = "管线长度(M)" });
             dt.Columns.Add(new System.Data.DataColumn() { ColumnName = "gxSMID", Caption = "管线ID" });

@@ -25,6 +25,8 @@ namespace Sunny.UI
         public double Maximum { get; set; }
         public double Minimum { get; set; }
         public bool AutoScroll { get; set; }
+        public double DoubleValue { get; set; }
+        public int IntValue { get; set; }
     }
 
     public class UILabel : Label
@@ -38,6 +40,27 @@ namespace Sunny.UI
     }
 
     public class UIContextMenuStrip : ContextMenuStrip
+    {
+    }
+
+    public class UIForm : Form
+    {
+    }
+
+    public enum UIMenuStyle { Black, White, Custom }
+
+    /// <summary>Tabs are drawn by the plain control (an owner-draw mode set by a designer is ignored).</summary>
+    public class UITabControl : TabControl
+    {
+        public new TabDrawMode DrawMode { get; set; }
+        public string MainPage { get; set; }
+        public UIMenuStyle MenuStyle { get; set; }
+        public Color TabBackColor { get; set; }
+        public Color TabSelectedColor { get; set; }
+        public Color TabUnSelectedForeColor { get; set; }
+    }
+
+    public class UIImageButton : PictureBox
     {
     }
 

@@ -120,7 +120,7 @@ namespace SuperMap.Data.Conversion
                 var attributes = new AttributesTable();
                 // DBF field names hold at most 10 characters: longer ones are cut, e.g. shape_length to shape_leng.
                 foreach (string f in fields) attributes.Add(f.Length > 10 ? f.Substring(0, 10) : f, empty.Contains(f) ? "" : r[f] == DBNull.Value ? null : r[f]);
-                return (IFeature)new Feature(dv.GetGeometry(r).Nts, attributes);
+                return (IFeature)new NetTopologySuite.Features.Feature(dv.GetGeometry(r).Nts, attributes);
             }).ToList();
             Shapefile.WriteAllFeatures(features, path);
         }

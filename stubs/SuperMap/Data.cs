@@ -33,6 +33,7 @@ namespace SuperMap.Data
     {
         private readonly List<Point2D> points = new List<Point2D>();
         public Point2Ds() { }
+        public Point2Ds(Point2D[] points) { this.points.AddRange(points); }
         public int Count => points.Count;
         public Point2D this[int index] => points[index];
         public int Add(Point2D point) { points.Add(point); return points.Count - 1; }
@@ -53,9 +54,17 @@ namespace SuperMap.Data
         public Point2D Center => new Point2D((Left + Right) / 2, (Bottom + Top) / 2);
     }
 
-    /// <summary>Line width in mm; FillOpaqueRate in percent (0 transparent, 100 opaque).</summary>
+    public struct Size2D
+    {
+        public Size2D(double width, double height) { Width = width; Height = height; }
+        public double Width { get; }
+        public double Height { get; }
+    }
+
+    /// <summary>Line width and marker size in mm; FillOpaqueRate in percent (0 transparent, 100 opaque).</summary>
     public class GeoStyle
     {
+        public Size2D MarkerSize { get; set; } = new Size2D(2.4, 2.4);
         public Color LineColor { get; set; } = Color.Black;
         public double LineWidth { get; set; } = 0.1;
         public Color FillForeColor { get; set; } = Color.Empty;
@@ -133,6 +142,64 @@ namespace SuperMap.Data
             Nts = Factory.CreateMultiLineString(parts.ToArray());
             return parts.Count - 1;
         }
+    }
+
+    /// <summary>A circle, kept as a 32-segment polygon for queries and drawing.</summary>
+    public class GeoCircle : Geometry
+    {
+        private Point2D center;
+        private double radius;
+        public GeoCircle() { Nts = Factory.CreatePolygon(); }
+        public Point2D Center { get => center; set { center = value; Shape(); } }
+        public double Radius { get => radius; set { radius = value; Shape(); } }
+        private void Shape() => Nts = Factory.CreatePoint(new Coordinate(center.X, center.Y)).Buffer(radius, 32);
+    }
+
+    /// <summary>A picture placed on the map (drawn at its centre; width and height in map units).</summary>
+    public class GeoPicture : Geometry
+    {
+        public GeoPicture(string imageFile, Point2D center, double width, double height, double rotation)
+        {
+            ImageFile = imageFile;
+            Nts = Factory.ToGeometry(new Envelope(center.X - width / 2, center.X + width / 2, center.Y - height / 2, center.Y + height / 2));
+        }
+        internal string ImageFile { get; }
+    }
+
+    /// <summary>Planar geometry functions, handed to NetTopologySuite.</summary>
+    public static class Geometrist
+    {
+        /// <summary>Where the line through a1, a2 meets segment b1-b2 (line a taken without end); Empty when they don't meet.</summary>
+        public static Point2D IntersectLine(Point2D a1, Point2D a2, Point2D b1, Point2D b2) => IntersectLine(a1, a2, b1, b2, true);
+
+        /// <summary>isExtended false: both taken as segments.</summary>
+        public static Point2D IntersectLine(Point2D a1, Point2D a2, Point2D b1, Point2D b2, bool isExtended)
+        {
+            double dxa = a2.X - a1.X, dya = a2.Y - a1.Y, dxb = b2.X - b1.X, dyb = b2.Y - b1.Y;
+            double d = dxa * dyb - dya * dxb;
+            if (d == 0) return Point2D.Empty;
+            double t = ((b1.X - a1.X) * dyb - (b1.Y - a1.Y) * dxb) / d, u = ((b1.X - a1.X) * dya - (b1.Y - a1.Y) * dxa) / d;
+            if (u < 0 || u > 1 || (!isExtended && (t < 0 || t > 1))) return Point2D.Empty;
+            return new Point2D(a1.X + t * dxa, a1.Y + t * dya);
+        }
+
+        public static double Distance(Geometry g1, Geometry g2) => g1.Nts.Distance(g2.Nts);
+
+        /// <summary>The point of the geometry nearest the point.</summary>
+        public static Point2D NearestPointToVertex(Point2D point, Geometry geometry)
+        {
+            Coordinate c = NetTopologySuite.Operation.Distance.DistanceOp.NearestPoints(geometry.Nts, Geometry.Factory.CreatePoint(new Coordinate(point.X, point.Y)))[0];
+            return new Point2D(c.X, c.Y);
+        }
+
+        public static bool IsDisjointed(Geometry g1, Geometry g2) => g1.Nts.Disjoint(g2.Nts);
+    }
+
+    public class Feature
+    {
+        private readonly Geometry geometry;
+        internal Feature(Geometry geometry) { this.geometry = geometry; }
+        public Geometry GetGeometry() => geometry?.Clone();
     }
 
     public class TextPart
@@ -463,6 +530,18 @@ namespace SuperMap.Data
         }
 
         internal Recordset QueryIDs(IEnumerable<int> ids) => new Recordset(this, Select("").Where(r => ids.Contains((int)r["SmID"])).ToList());
+
+        /// <summary>For a network, its node dataset.</summary>
+        public DatasetVector ChildDataset { get; internal set; }
+
+        public Recordset Query(int[] smIds, CursorType cursorType) => QueryIDs(smIds);
+
+        /// <summary>The records whose field holds one of the values.</summary>
+        public Recordset Query(int[] ids, string idFieldName, CursorType cursorType) =>
+            new Recordset(this, Select("").Where(r => ids.Contains(Convert.ToInt32(r[idFieldName]))).ToList());
+
+        /// <summary>Every record's geometry as a feature, keyed by SmID.</summary>
+        public Dictionary<int, Feature> GetAllFeatures() => Select("").ToDictionary(r => (int)r["SmID"], r => new Feature(GetGeometry(r)));
 
         public FieldInfos FieldInfos => new FieldInfos(Table.Columns.Cast<DataColumn>());
 

@@ -146,6 +146,8 @@ namespace SuperMap.Mapping
         internal Selection(DatasetVector dataset) { Dataset = dataset; }
         public DatasetVector Dataset { get; }
         public int Count => IDs.Count;
+        /// <summary>The SmID of the i-th selected record.</summary>
+        public int this[int index] => IDs[index];
         public void Clear() => IDs.Clear();
         /// <summary>The selected records, which can be edited.</summary>
         public Recordset ToRecordset() => Dataset.QueryIDs(IDs);

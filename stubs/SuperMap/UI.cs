@@ -18,6 +18,18 @@ namespace SuperMap.UI
 {
     public enum Action { Pan, Select2, SelectPoint, SelectCircle, CreateLine, CreatePolygon, CreateRectangle, CreateCircle }
 
+    public delegate void GeometrySelectedEventHandler(object sender, GeometrySelectedEventArgs e);
+
+    public class GeometrySelectedEventArgs : EventArgs
+    {
+    }
+
+    public delegate void GeometrySelectChangedEventHandler(object sender, GeometrySelectChangedEventArgs e);
+
+    public class GeometrySelectChangedEventArgs : EventArgs
+    {
+    }
+
     public delegate void TrackingEventHandler(object sender, TrackingEventArgs e);
 
     /// <summary>The map position while a line or polygon is sketched.</summary>
@@ -57,6 +69,10 @@ namespace SuperMap.UI
 
         public event TrackedEventHandler Tracked;
         public event TrackingEventHandler Tracking;
+        /// <summary>After a select action picked something.</summary>
+        public event GeometrySelectedEventHandler GeometrySelected;
+        /// <summary>After every select action.</summary>
+        public event GeometrySelectChangedEventHandler GeometrySelectChanged;
 
         public Action Action
         {
@@ -180,6 +196,8 @@ namespace SuperMap.UI
             }
             nearest.Layer?.Selection.IDs.Add(nearest.ID);
             Invalidate();
+            if (Map.Layers.Any(l => l.Selection.Count > 0)) GeometrySelected?.Invoke(this, new GeometrySelectedEventArgs());
+            GeometrySelectChanged?.Invoke(this, new GeometrySelectChangedEventArgs());
         }
 
         protected override void OnResize(EventArgs e)
@@ -228,10 +246,18 @@ namespace SuperMap.UI
                 GeoStyle style = item.Value.Style ?? new GeoStyle { LineColor = Color.Red };
                 Color fillColor = style.FillForeColor.IsEmpty ? Color.Transparent : Color.FromArgb(255 * style.FillOpaqueRate / 100, style.FillForeColor);
                 if (item.Value is GeoText text) DrawText(g, text);
+                else if (item.Value is GeoPicture picture && System.IO.File.Exists(picture.ImageFile))
+                    using (var image = Image.FromFile(picture.ImageFile))
+                    {
+                        var box = picture.Nts.EnvelopeInternal;
+                        PointF corner = Map.MapToPixel(box.MinX, box.MaxY);
+                        g.DrawImage(image, corner.X, corner.Y, (float)(box.Width / Map.Resolution), (float)(box.Height / Map.Resolution));
+                    }
                 else
                     using (var pen = new Pen(style.LineColor, (float)Math.Max(1, style.LineWidth * 96 / 25.4)))
                     using (var fill = new SolidBrush(fillColor))
-                        Draw(g, item.Value.Nts, pen, fill, 9);
+                    using (var marker = new SolidBrush(style.LineColor))
+                        Draw(g, item.Value.Nts, pen, item.Value is GeoPoint ? marker : fill, (float)(style.MarkerSize.Width * 96 / 25.4));
             }
             g.ResetClip();
         }

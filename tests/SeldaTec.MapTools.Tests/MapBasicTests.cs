@@ -14,7 +14,7 @@ namespace SeldaTec.MapTools.Tests
             using (var main = MapHost.Start())
             {
                 Assert.Equal("供水管线", ComsStatic.dvGXCaption);
-                Assert.Equal(20, ComsStatic.gsGuanXian.RecordCount);
+                Assert.Equal(21, ComsStatic.gsGuanXian.RecordCount);
                 var names = ComsStatic.MapLayers.Select(l => l.Name).ToList();
                 Assert.Contains("GSGX", names);
                 Assert.Contains("dvFM", names);

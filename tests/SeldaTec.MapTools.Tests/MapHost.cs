@@ -124,6 +124,25 @@ namespace SeldaTec.MapTools.Tests
             timer.Start();
         }
 
+        /// <summary>Runs the action that shows a modal dialog of type T, reads the dialog's grids once it is up, and closes it.</summary>
+        public static List<DataTable> WhileDialog<T>(System.Action open, Action<T> read = null) where T : Form
+        {
+            List<DataTable> tables = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                tables = All<DataGridView>(dialog).Select(g => (DataTable)g.DataSource).ToList();
+                read?.Invoke(dialog);
+                dialog.Close();
+            };
+            timer.Start();
+            open();
+            return tables;
+        }
+
         /// <summary>The text of the newest message tip on the screen.</summary>
         public static string LastTip() =>
             Application.OpenForms.Cast<Form>().Where(f => f.FormBorderStyle == FormBorderStyle.None).Select(f => All<Label>(f).FirstOrDefault()?.Text).LastOrDefault(t => t != null);

@@ -57,8 +57,8 @@ namespace SeldaTec.MapTools.Tests
                 main.MapControl.Action = SuperMap.UI.Action.CreateRectangle;
                 Drag(main, 499950, 3499950, 500150, 3500150);
                 var tables = PressOK(main, host);
-                Assert.Equal(new[] { "供水管线", "供水阀门" }, tables.Select(t => t.TableName));
-                Assert.Equal(6, tables[0].Rows.Count);
+                Assert.Equal(new[] { "供水管线", "供水阀门", "供水水表" }, tables.Select(t => t.TableName));
+                Assert.Equal(7, tables[0].Rows.Count);
             }
         }
 

@@ -33,7 +33,7 @@ namespace SeldaTec.MapTools.Tests
                 Find<Button>(host, "btnOK").PerformClick();
                 string[] dxf = File.ReadAllLines(path);
                 Assert.Equal("AC1015", dxf[Array(dxf, "$ACADVER") + 2]);
-                Assert.Equal(20, dxf.Count(l => l == "LINE"));
+                Assert.Equal(21, dxf.Count(l => l == "LINE"));
                 Assert.Equal(5, dxf.Count(l => l == "POINT"));
             }
         }
@@ -53,7 +53,7 @@ namespace SeldaTec.MapTools.Tests
                 Find<Button>(host, "uiButton1").PerformClick();
                 Find<Button>(host, "btnOK").PerformClick();
                 string[] csv = File.ReadAllLines(path + "-供水管线.csv", Encoding.GetEncoding("GB18030"));
-                Assert.Equal(21, csv.Length);
+                Assert.Equal(22, csv.Length);
                 Assert.Contains("cz", csv[0].Split(','));
                 Assert.DoesNotContain("enabled", csv[0].Split(','));
 
@@ -64,8 +64,8 @@ namespace SeldaTec.MapTools.Tests
                 Find<UIRadioButton>(host, "uiRadioButtonSHP").Checked = true;
                 Find<Button>(host, "btnOK").PerformClick();
                 var features = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(path + "-供水管线.shp");
-                Assert.Equal(20, features.Length);
-                Assert.Equal(2000, features.Sum(f => f.Geometry.Length), 6);
+                Assert.Equal(21, features.Length);
+                Assert.Equal(2300, features.Sum(f => f.Geometry.Length), 6);
             }
         }
 

@@ -6,7 +6,7 @@ using static SeldaTec.MapTools.Tests.MapHost;
 
 namespace SeldaTec.MapTools.Tests
 {
-    /// <summary>The sample pipes are 100 m each: 8 of 球墨铸铁, one without material; 5 valves, 9 feature points.</summary>
+    /// <summary>The sample grid pipes are 100 m each (8 of 球墨铸铁, one without material), a 300 m service pipe crosses them; 5 valves, 9 feature points.</summary>
     public class StatisticsTests
     {
         [Fact]
@@ -66,7 +66,7 @@ namespace SeldaTec.MapTools.Tests
 
                 Assert.Equal(8, Cell(table, "球墨铸铁", "数量"));
                 Assert.Equal(100d, Cell(table, "未知", "长度"));
-                Assert.Equal(2000d, Cell(table, "合计", "长度"));
+                Assert.Equal(2300d, Cell(table, "合计", "长度"));
             }
         }
 
@@ -150,9 +150,9 @@ namespace SeldaTec.MapTools.Tests
         {
             using (var main = Start())
             {
-                Assert.Equal("2000", Cell(Results(OpenResult(main, "管线长度统计")).Single(), "供水管线", "管线长度"));
+                Assert.Equal("2300", Cell(Results(OpenResult(main, "管线长度统计")).Single(), "供水管线", "管线长度"));
 
-                DrawRegion(main, 499950, 3499950, 500150, 3500050);
+                DrawRegion(main, 499950, 3499950, 500140, 3500050);
                 Assert.Equal("300", Cell(Results(OpenResult(main, "区域管线长度统计")).Single(), "供水管线", "管线长度"));
             }
         }

@@ -20,3 +20,11 @@ namespace SeldaTec.Commons.ComsModel
     {
     }
 }
+
+namespace SeldaTec.Commons.WinForms
+{
+    /// <summary>界面公共类的命名空间（覆土分析引用它）</summary>
+    internal static class NamespaceDoc
+    {
+    }
+}
