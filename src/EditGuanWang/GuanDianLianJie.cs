@@ -63,7 +63,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             GeoPoint geoPoint = new GeoPoint(p2d);
 
             // Only nodes within a buffer of 10 around the clicked map point are candidates.
-            Recordset rs = ComsStatic.gsGuanDian.Query(geoPoint, 10, CursorType.STATIC);
+            Recordset rs = ComsStatic.gsGuanDian.Query(geoPoint, 10, CursorType.Static);
 
             if (rs.RecordCount == 0)
             {
@@ -172,7 +172,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             }
 
             //管线数据集
-            Recordset rst = ComsStatic.gsGuanXian.GetRecordset(false, CursorType.DYNAMIC);
+            Recordset rst = ComsStatic.gsGuanXian.GetRecordset(false, CursorType.Dynamic);
           
            
             rst.AddNew(_geoLine);

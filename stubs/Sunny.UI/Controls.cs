@@ -104,6 +104,7 @@ namespace Sunny.UI
         public new Padding Padding { get; set; }
         public UIStyle Style { get; set; }
         public string TagString { get; set; }
+        public Color CheckBoxColor { get; set; }
     }
 
     /// <summary>

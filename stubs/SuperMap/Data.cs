@@ -36,6 +36,8 @@ namespace SuperMap.Data
         public Point2Ds(Point2D[] points) { this.points.AddRange(points); }
         public int Count => points.Count;
         public Point2D this[int index] => points[index];
+        public void Clear() => points.Clear();
+        public bool Remove(int index) { points.RemoveAt(index); return true; }
         public int Add(Point2D point) { points.Add(point); return points.Count - 1; }
         public IEnumerator<Point2D> GetEnumerator() => points.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => points.GetEnumerator();
@@ -318,7 +320,54 @@ namespace SuperMap.Data
 
     public enum DatasetType { Tabular, Point, Line, Region, CAD, Network }
 
-    public enum CursorType { Static, Dynamic, STATIC = Static, DYNAMIC = Dynamic }
+    public enum CursorType { Static, Dynamic }
+
+    public enum EditType { AddNew, Modify, Delete }
+
+    /// <summary>
+    /// Records edits so they can be undone: AddNew (given right after Recordset.AddNew) is undone by deleting the
+    /// record once added, Modify by restoring the values it had, Delete by adding the record back.
+    /// </summary>
+    public class EditHistory
+    {
+        private readonly Stack<System.Action> undo = new Stack<System.Action>();
+
+        public int Capacity { get; set; }
+
+        public bool Add(EditType type, Recordset recordset, bool isCurrentOnly)
+        {
+            DatasetVector dataset = recordset.Dataset;
+            DataRow row = recordset.Editing ?? recordset.Current;
+            object[] before = row.RowState == DataRowState.Detached ? null : row.ItemArray;
+            switch (type)
+            {
+                case EditType.AddNew:
+                    undo.Push(() => { if (row.RowState != DataRowState.Detached) row.Delete(); });
+                    break;
+                case EditType.Modify:
+                    if (before != null) undo.Push(() => { if (row.RowState != DataRowState.Detached) { row.ItemArray = before; dataset.Forget(row); } });
+                    break;
+                case EditType.Delete:
+                    undo.Push(() => dataset.Table.Rows.Add(before));
+                    break;
+            }
+            undoneIn.Add(dataset.Datasource);
+            return true;
+        }
+
+        private readonly HashSet<Datasource> undoneIn = new HashSet<Datasource>();
+
+        public bool CanUndo => undo.Count > 0;
+
+        /// <summary>Undoes the last recorded edit and writes the datasource file.</summary>
+        public bool Undo()
+        {
+            if (undo.Count == 0) return false;
+            undo.Pop()();
+            foreach (Datasource datasource in undoneIn) datasource.Save();
+            return true;
+        }
+    }
 
     public enum SpatialQueryMode { None, Contain }
 
@@ -387,6 +436,8 @@ namespace SuperMap.Data
 
         public Datasets Datasets { get; }
 
+        internal DataTable Register => Data.Tables["_datasets"];
+
         /// <summary>Writes every dataset back to the datasource file (nothing for one held in memory).</summary>
         internal void Save()
         {
@@ -423,9 +474,24 @@ namespace SuperMap.Data
             table.Columns.Add("SmGeometry", typeof(string));
             if (info.Type == DatasetType.CAD) table.Columns.Add("Layer", typeof(string));
             owner.Data.Tables.Add(table);
+            owner.Register?.Rows.Add(info.Name, info.Type.ToString(), info.Name);
             var dataset = new DatasetVector(owner, table, info.Type, info.Name);
             Add(dataset);
             return dataset;
+        }
+
+        public bool Contains(string name) => this[name] != null;
+
+        /// <summary>Removes the dataset (and a network's node dataset) from the datasource and its file.</summary>
+        public bool Delete(string name)
+        {
+            if (!(this[name] is DatasetVector dataset)) return false;
+            if (dataset.ChildDataset != null) Delete(dataset.ChildDataset.Name);
+            items.Remove(dataset);
+            owner.Data.Tables.Remove(dataset.Table);
+            foreach (DataRow row in owner.Register?.Select($"Name = '{name.Replace("'", "''")}'") ?? new DataRow[0]) row.Delete();
+            owner.Save();
+            return true;
         }
 
         internal void Add(Dataset dataset) => items.Add(dataset);
@@ -475,6 +541,8 @@ namespace SuperMap.Data
                 return new Rectangle2D(envelope.MinX, envelope.MinY, envelope.MaxX, envelope.MaxY);
             }
         }
+
+        internal void Forget(DataRow row) => geometries.Remove(row);
 
         internal void SetGeometry(DataRow row, Geometry geometry)
         {
@@ -629,8 +697,10 @@ namespace SuperMap.Data
         public bool IsEOF => position >= rows.Count;
         public bool MoveFirst() { position = 0; return !IsEOF; }
         public bool MoveNext() { if (!IsEOF) position++; return !IsEOF; }
-        public int GetID() => (int)rows[position]["SmID"];
+        /// <summary>The SmID of the current record; -1 past the last one.</summary>
+        public int GetID() => IsEOF ? -1 : (int)rows[position]["SmID"];
         internal DataRow Current => rows[position];
+        internal DataRow Editing => editing;
 
         private DataRow editing;
 
@@ -704,6 +774,15 @@ namespace SuperMap.Data
         }
         public Geometry GetGeometry() => Dataset.GetGeometry(rows[position])?.Clone();
         public double GetDouble(string fieldName) => Convert.ToDouble(GetFieldValue(fieldName) ?? 0d);
+        public short GetInt16(string fieldName) => Convert.ToInt16(GetFieldValue(fieldName) ?? 0);
+        public string GetString(string fieldName) => Convert.ToString(GetFieldValue(fieldName));
+
+        /// <summary>Sets the geometry of the record being added or edited.</summary>
+        public bool SetGeometry(Geometry geometry)
+        {
+            Dataset.SetGeometry(editing ?? Current, geometry);
+            return true;
+        }
         public void Close() { }
         public void Dispose() { }
     }

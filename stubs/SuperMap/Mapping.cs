@@ -66,6 +66,8 @@ namespace SuperMap.Mapping
 
         public void RefreshTrackingLayer() => Refresh();
 
+        public void RefreshEx(Rectangle2D bounds) => Refresh();
+
         /// <summary>When enabled, the map is drawn only inside ClipRegion.</summary>
         public bool IsClipRegionEnabled { get; set; }
         public GeoRegion ClipRegion { get; set; }

@@ -28,3 +28,14 @@ namespace SeldaTec.Commons.WinForms
     {
     }
 }
+
+namespace SeldaTec.Commons
+{
+    /// <summary>
+    /// 程序日志
+    /// </summary>
+    public static class LogHelper
+    {
+        public static void Info(string message) => System.Diagnostics.Trace.TraceInformation(message);
+    }
+}

@@ -30,6 +30,7 @@ namespace SeldaTec.MapBasic
             ("OutDWG", "区域输出CAD文件", "isGeo", true),
             ("OutGIS", "区域输出GIS数据文件", "isGeo", true),
             ("OutPicture", "区域导出图片", "isGeo", true),
+            ("GuanXianXiuGai", "管线废弃", "statusPat", 2),
         };
 
         public MainForm(string datasourcePath)
