@@ -14,10 +14,6 @@ namespace SeldaTec.MapTools.Tests
     /// </summary>
     public class EditGuanWangTests
     {
-        /// <summary>The records of the dataset meeting the filter, read back from the datasource file.</summary>
-        private static Recordset OnDisk(string dataset, string filter) =>
-            ((DatasetVector)Datasource.Open(ComsStatic.Datasource.FilePath).Datasets[dataset]).Query(filter, CursorType.Static);
-
         [Fact]
         public void GuanDianXiuGai_saves_the_node_in_the_master_and_its_type_table()
         {

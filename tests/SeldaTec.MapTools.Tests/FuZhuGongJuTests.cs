@@ -12,9 +12,6 @@ namespace SeldaTec.MapTools.Tests
     /// <summary>Pipe GSGX1 runs from (500000, 3500000) to (500100, 3500000); valve dvFM2 sits at its end.</summary>
     public class FuZhuGongJuTests
     {
-        private static int OnDisk(string dataset) =>
-            ((DatasetVector)Datasource.Open(ComsStatic.Datasource.FilePath).Datasets[dataset]).RecordCount;
-
         [Fact]
         public void BJroad_adds_the_drawn_region_renames_and_deletes_it()
         {
@@ -30,7 +27,7 @@ namespace SeldaTec.MapTools.Tests
                 Find<UITextBox>(host, "uitbName").Text = "中山路";
                 Find<Button>(host, "uibtnAdd").PerformClick();
                 Assert.Equal(5, grid.Rows.Count);
-                Assert.Equal(5, OnDisk("pyroad"));
+                Assert.Equal(5, OnDisk("pyroad", "").RecordCount);
 
                 grid.SelectedIndex = 4;
                 Find<UITextBox>(host, "uitbName").Text = "滨江路";
@@ -40,7 +37,7 @@ namespace SeldaTec.MapTools.Tests
                 grid.SelectedIndex = 4;
                 Find<Button>(host, "uibtnDel").PerformClick();
                 Assert.Equal(4, grid.Rows.Count);
-                Assert.Equal(4, OnDisk("pyroad"));
+                Assert.Equal(4, OnDisk("pyroad", "").RecordCount);
             }
         }
 
@@ -56,7 +53,7 @@ namespace SeldaTec.MapTools.Tests
 
                 var grid = Find<UIDataGridView>(host, "uidgvTable");
                 Assert.Equal("20000", grid.Rows[2].Cells["shape_area"].Value);
-                Assert.Equal(3, OnDisk("pybount"));
+                Assert.Equal(3, OnDisk("pybount", "").RecordCount);
             }
         }
 

@@ -31,6 +31,10 @@ namespace SeldaTec.MapTools.Tests
             return main;
         }
 
+        /// <summary>The records of the dataset meeting the filter, read back from the datasource file.</summary>
+        public static Recordset OnDisk(string dataset, string filter) =>
+            ((DatasetVector)Datasource.Open(ComsStatic.Datasource.FilePath).Datasets[dataset]).Query(filter, CursorType.Static);
+
         /// <summary>Clicks the menu entry with the caption and returns the form it opened.</summary>
         public static Form Open(MainForm main, string caption)
         {

@@ -127,7 +127,7 @@ namespace SeldaTec.MapTools.Tests
                 row.Cells["gxczjj"].Value = "80";
                 Find<Button>(host, "btnOK").PerformClick();
 
-                var saved = ((DatasetVector)Datasource.Open(ComsStatic.Datasource.FilePath).Datasets["systemconfig"]).Query("pzKey='地面高程'", CursorType.Static);
+                var saved = OnDisk("systemconfig", "pzKey='地面高程'");
                 Assert.Equal(80d, saved.GetFieldValue("gxczjj"));
             }
         }

@@ -13,10 +13,6 @@ namespace SeldaTec.MapTools.Tests
 {
     public class XiTongGuanLiTests
     {
-        /// <summary>The systemconfig rows of the datasource file as written to disk.</summary>
-        private static Recordset ConfigOnDisk(string filter) =>
-            ((DatasetVector)Datasource.Open(ComsStatic.Datasource.FilePath).Datasets["systemconfig"]).Query(filter, CursorType.Static);
-
         [Fact]
         public void BiaoZhuFengGe_saves_the_label_style_which_the_label_tools_and_the_panel_read_back()
         {
@@ -32,7 +28,7 @@ namespace SeldaTec.MapTools.Tests
                 Assert.True(style.Bold);
                 Assert.Equal(5, style.FontHeight);
                 Assert.Equal(Color.Brown.ToArgb(), style.ForeColor.ToArgb());
-                Assert.Equal(1, ConfigOnDisk("pzlx='标注风格配置'").RecordCount);
+                Assert.Equal(1, OnDisk("systemconfig", "pzlx='标注风格配置'").RecordCount);
                 Assert.True(Find<UICheckBox>(Open(main, "标注风格配置"), "uicbBold").Checked);
             }
         }
@@ -53,7 +49,7 @@ namespace SeldaTec.MapTools.Tests
                 Find<UICheckBox>(host, "uicbBiaoZhu").Checked = true;
                 Find<Button>(host, "btnOK").PerformClick();
 
-                Recordset saved = ConfigOnDisk("pzlx='标注字段配置' AND gxlx='dvTZD' AND valueEnable=1");
+                Recordset saved = OnDisk("systemconfig", "pzlx='标注字段配置' AND gxlx='dvTZD' AND valueEnable=1");
                 Assert.Equal("gj", saved.GetFieldValue("pzKey"));
                 Assert.Equal("管径:", saved.GetFieldValue("valueBefore"));
             }
