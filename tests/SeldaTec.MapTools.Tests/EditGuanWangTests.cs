@@ -167,6 +167,27 @@ namespace SeldaTec.MapTools.Tests
         }
 
         [Fact]
+        public void GuanDianXinZeng_undoes_the_added_node_when_the_pipe_to_split_ends_at_no_node()
+        {
+            using (var main = Start())
+            {
+                Recordset dangling = ComsStatic.gsGuanXian.Query("bsm='GSGX1'", CursorType.Dynamic);
+                dangling.Edit();
+                dangling.SetFieldValue("zddh", "dvFM99");
+                dangling.Update();
+                Form host = Open(main, "新增管点信息");
+                Tick(Find<CheckedListBox>(host, "lbLayers"), "供水阀门");
+                Find<UICheckBox>(host, "uiCBpol").Checked = true;
+                Mouse(main, "OnMouseDoubleClick", 500040, 3500001);
+                Find<Button>(host, "btnOK").PerformClick();
+
+                Assert.Equal(0, OnDisk("GSGD", "bsm='dvFM23'").RecordCount);
+                Assert.Equal(22, OnDisk("GSGD", "").RecordCount);
+                Assert.Equal(1, OnDisk("GSGX", "bsm='GSGX1'").RecordCount);
+            }
+        }
+
+        [Fact]
         public void GuanXianHeBing_merges_two_selected_pipes_into_one()
         {
             using (var main = Start())
