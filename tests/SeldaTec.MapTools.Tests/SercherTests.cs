@@ -32,7 +32,12 @@ namespace SeldaTec.MapTools.Tests
                 Form host = Open(main, "条件查询");
                 var layer = Find<UIComboBox>(host, "uicbxLayer");
                 layer.SelectedItem = layer.Items.Cast<DoListItem>().Single(i => i.Key == "GSGX");
+                Find<UITextBox>(host, "uitbSql").Text = "cz = '钢' AND";
+                Find<Button>(host, "uibtnSqltest").PerformClick();
+                Assert.Equal("条件错误或者查询结果为空", LastTip());
                 Find<UITextBox>(host, "uitbSql").Text = "cz = '钢' AND msrq BETWEEN '2010/01/01' AND '2020/12/31'";
+                Find<Button>(host, "uibtnSqltest").PerformClick();
+                Assert.Equal("查询语句设置正确", LastTip());
                 Assert.Equal("GSGX3", PressOK(main, host).Single().Rows[0]["bsm"]);
 
                 host = Open(main, "空间条件查询");
