@@ -66,8 +66,21 @@ namespace Sunny.UI
 
     public enum UIDropDownStyle { DropDown, DropDownList }
 
+    /// <summary>Its caption is drawn here without clipping: the plain button drops Chinese text that the designed height leaves too little room for.</summary>
     public class UIButton : Button
     {
+        private string caption = "";
+
+        public override string Text { get => caption; set { caption = value ?? ""; Invalidate(); } }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+            using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoClip | StringFormatFlags.NoWrap })
+                e.Graphics.DrawString(caption, Font, brush, ClientRectangle, format);
+        }
+
         public Color FillColor { get; set; }
         public Color FillHoverColor { get; set; }
         public Color FillPressColor { get; set; }
