@@ -425,7 +425,8 @@ namespace SuperMap.Data
             }
         }
 
-        public string FilePath { get; private set; }
+        /// <summary>The file it was read from; null for one held in memory.</summary>
+        internal string FilePath { get; private set; }
 
         public static Datasource Open(string path)
         {
@@ -495,7 +496,6 @@ namespace SuperMap.Data
         }
 
         internal void Add(Dataset dataset) => items.Add(dataset);
-        public int Count => items.Count;
         /// <summary>Null for a missing name.</summary>
         public Dataset this[string name] => items.FirstOrDefault(d => string.Equals(d.Name, name, StringComparison.OrdinalIgnoreCase));
         public IEnumerator<Dataset> GetEnumerator() => items.GetEnumerator();

@@ -104,8 +104,6 @@ namespace SuperMap.Mapping
     public class Layers : IEnumerable<Layer>
     {
         private readonly List<Layer> items = new List<Layer>();
-        public int Count => items.Count;
-        public Layer this[int index] => items[index];
         /// <summary>The layer of that name, null when absent.</summary>
         public Layer FindLayer(string layerName) => items.Find(l => l.Name == layerName);
         /// <summary>Adds a layer for the dataset on top of the others; its name is the dataset's name.</summary>
@@ -159,7 +157,6 @@ namespace SuperMap.Mapping
     public class TrackingLayer
     {
         internal readonly List<KeyValuePair<string, Geometry>> Items = new List<KeyValuePair<string, Geometry>>();
-        public int Count => Items.Count;
         public int Add(Geometry geometry, string tag)
         {
             Items.Add(new KeyValuePair<string, Geometry>(tag, geometry));

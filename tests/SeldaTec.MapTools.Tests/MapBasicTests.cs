@@ -35,7 +35,7 @@ namespace SeldaTec.MapTools.Tests
                     ComsStatic.MapControl_Tracked_TrackingName(main.MapControl, new TrackedEventArgs(new GeoRegion(ring)));
                 }
 
-                Assert.Equal(1, tracking.Count);
+                Assert.Equal(1, tracking.Items.Count);
                 Assert.Equal(500120, tracking.Get(tracking.IndexOf(ComsStatic.ControlToolsTrackingName)).Bounds.Right);
             }
         }

@@ -10,8 +10,7 @@ namespace SeldaTec.MapBasic
         public void Doing(double x, double y)
         {
             var map = ComsStatic.MainMap;
-            int index;
-            while ((index = map.TrackingLayer.IndexOf("DoTrackingPoint")) >= 0) map.TrackingLayer.Remove(index);
+            ComsStatic.TrackingLayerRemove("DoTrackingPoint");
             map.TrackingLayer.Add(new GeoPoint(x, y) { Style = ComsStatic.geoStyle_Red_Mark5mm }, "DoTrackingPoint");
             map.Center = new Point2D(x, y);
             map.Refresh();

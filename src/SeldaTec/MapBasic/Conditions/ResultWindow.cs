@@ -18,14 +18,11 @@ namespace SeldaTec.MapBasic.Conditions
             var tabs = new TabControl { Dock = DockStyle.Fill };
             foreach (DataTable table in tables)
             {
-                var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = table };
-                grid.DataBindingComplete += (s, e) =>
-                {
-                    foreach (DataGridViewColumn column in grid.Columns) column.HeaderText = table.Columns[column.DataPropertyName].Caption;
-                };
                 var page = new TabPage($"{(string.IsNullOrEmpty(table.TableName) ? title : table.TableName)} ({table.Rows.Count})");
+                var grid = new Sunny.UI.UIDataGridView();
                 page.Controls.Add(grid);
                 tabs.TabPages.Add(page);
+                grid.setUIDataGridView(table);
             }
             if (tables.Count == 0) tabs.TabPages.Add(new TabPage("无结果"));
             Controls.Add(tabs);
