@@ -66,19 +66,16 @@ namespace Sunny.UI
 
     public enum UIDropDownStyle { DropDown, DropDownList }
 
-    /// <summary>Its caption is drawn here without clipping: the plain button drops Chinese text that the designed height leaves too little room for.</summary>
+    /// <summary>Drawn here, its caption without clipping: the plain button drops Chinese text that the designed height leaves too little room for.</summary>
     public class UIButton : Button
     {
-        private string caption = "";
-
-        public override string Text { get => caption; set { caption = value ?? ""; Invalidate(); } }
-
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, !Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Disabled
+                : Focused ? System.Windows.Forms.VisualStyles.PushButtonState.Default : System.Windows.Forms.VisualStyles.PushButtonState.Normal);
             using (var brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
             using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoClip | StringFormatFlags.NoWrap })
-                e.Graphics.DrawString(caption, Font, brush, ClientRectangle, format);
+                e.Graphics.DrawString(Text, Font, brush, ClientRectangle, format);
         }
 
         public Color FillColor { get; set; }
