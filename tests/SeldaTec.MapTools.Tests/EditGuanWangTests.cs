@@ -148,16 +148,22 @@ namespace SeldaTec.MapTools.Tests
             }
         }
 
+        /// <summary>新增管点信息: a valve double-clicked onto pipe GSGX1, which is to be split.</summary>
+        private static void AddValveOnPipeOne(SeldaTec.MapBasic.MainForm main)
+        {
+            Form host = Open(main, "新增管点信息");
+            Tick(Find<CheckedListBox>(host, "lbLayers"), "供水阀门");
+            Find<UICheckBox>(host, "uiCBpol").Checked = true;
+            Mouse(main, "OnMouseDoubleClick", 500040, 3500001);
+            Find<Button>(host, "btnOK").PerformClick();
+        }
+
         [Fact]
         public void GuanDianXinZeng_adds_a_valve_splitting_the_pipe_under_it()
         {
             using (var main = Start())
             {
-                Form host = Open(main, "新增管点信息");
-                Tick(Find<CheckedListBox>(host, "lbLayers"), "供水阀门");
-                Find<UICheckBox>(host, "uiCBpol").Checked = true;
-                Mouse(main, "OnMouseDoubleClick", 500040, 3500001);
-                Find<Button>(host, "btnOK").PerformClick();
+                AddValveOnPipeOne(main);
 
                 Assert.Equal(1, OnDisk("dvFM", "bsm='dvFM23'").RecordCount);
                 Assert.Equal(0, OnDisk("GSGX", "bsm='GSGX1'").RecordCount);
@@ -175,11 +181,7 @@ namespace SeldaTec.MapTools.Tests
                 dangling.Edit();
                 dangling.SetFieldValue("zddh", "dvFM99");
                 dangling.Update();
-                Form host = Open(main, "新增管点信息");
-                Tick(Find<CheckedListBox>(host, "lbLayers"), "供水阀门");
-                Find<UICheckBox>(host, "uiCBpol").Checked = true;
-                Mouse(main, "OnMouseDoubleClick", 500040, 3500001);
-                Find<Button>(host, "btnOK").PerformClick();
+                AddValveOnPipeOne(main);
 
                 Assert.Equal(0, OnDisk("GSGD", "bsm='dvFM23'").RecordCount);
                 Assert.Equal(22, OnDisk("GSGD", "").RecordCount);
