@@ -81,8 +81,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             string fieldValue = string.Empty;
             DataRow row;
             // One row is produced per record of this result, so the grouping by key passed here is
-            // what keeps each field value to a single row; the per-value counts below are re-run
-            // against the whole dataset, not against the user's condition.
+            // what keeps each field value to a single row.
             Recordset records = ComsStatic.QueryRecordset(dv, uitbSql.Text, new string[] { key }, new string[] { key }, new string[] { key });
             if (isGeo)
             {
@@ -99,14 +98,14 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                     if (string.IsNullOrEmpty(fieldValue))
                     {
                         row[0] = "未知";
-                        row[1] = dv.Query(gr, 0.0, string.Format("{0} is null", key), CursorType.Static).RecordCount;
+                        row[1] = dv.Query(gr, 0.0, string.Format("({0}) and {1} is null", uitbSql.Text, key), CursorType.Static).RecordCount;
                     }
                     else
                     {
                         row[0] = fieldValue;
                         // Single quotes in the value are doubled so a value like O'Brien stays one
                         // string literal; the key itself is inserted unquoted.
-                        row[1] = dv.Query(gr, 0.0, string.Format("{0}='{1}'", key, fieldValue.Replace("'", "''")), CursorType.Static).RecordCount;
+                        row[1] = dv.Query(gr, 0.0, string.Format("({0}) and {1}='{2}'", uitbSql.Text, key, fieldValue.Replace("'", "''")), CursorType.Static).RecordCount;
                     }
 
                     dt.Rows.Add(row);
@@ -114,9 +113,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                 }
                 row = dt.NewRow();
                 row[0] = "总量";
-                // An empty filter with the drawn region counts every feature inside the region, so
-                // the total can differ from the sum of the rows above it.
-                row[1] = dv.Query(gr, 0.0, "", CursorType.Static).RecordCount;
+                row[1] = dv.Query(gr, 0.0, uitbSql.Text, CursorType.Static).RecordCount;
                 dt.Rows.Add(row);
             }
             else
@@ -129,21 +126,19 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                     if (string.IsNullOrEmpty(fieldValue))
                     {
                         row[0] = "未知";
-                        row[1] = dv.Query(string.Format("{0} is null", key), CursorType.Static).RecordCount;
+                        row[1] = dv.Query(string.Format("({0}) and {1} is null", uitbSql.Text, key), CursorType.Static).RecordCount;
                     }
                     else
                     {
                         row[0] = fieldValue;
-                        row[1] = dv.Query(string.Format("{0}='{1}'", key, fieldValue.Replace("'", "''")), CursorType.Static).RecordCount;
+                        row[1] = dv.Query(string.Format("({0}) and {1}='{2}'", uitbSql.Text, key, fieldValue.Replace("'", "''")), CursorType.Static).RecordCount;
                     }
                     dt.Rows.Add(row);
                     records.MoveNext();
                 }
                 row = dt.NewRow();
                 row[0] = "总量";
-                // The total here is the whole dataset's record count, independent of the user's
-                // condition.
-                row[1] = dv.RecordCount;
+                row[1] = dv.Query(uitbSql.Text, CursorType.Static).RecordCount;
                 dt.Rows.Add(row);
             }
             // Only the grouped recordset is released; the recordsets returned by each dv.Query

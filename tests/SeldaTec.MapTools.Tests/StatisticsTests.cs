@@ -169,7 +169,7 @@ namespace SeldaTec.MapTools.Tests
                 field.SelectedItem = field.Items.Cast<SeldaTec.MapBasic.DoListItem>().Single(i => i.Key == "cz");
                 Find<UITextBox>(host, "uitbSql").Text = "gj >= 200";
                 var table = PressOK(main, host).Single();
-                Assert.Equal("8", Cell(table, "球墨铸铁", "数量"));
+                Assert.Equal("4", Cell(table, "球墨铸铁", "数量"));
 
                 host = Open(main, "区域条件统计");
                 Find<UITextBox>(host, "uitbSql").Text = "1=1";
