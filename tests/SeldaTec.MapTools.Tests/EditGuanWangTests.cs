@@ -89,23 +89,25 @@ namespace SeldaTec.MapTools.Tests
         }
 
         [Fact]
-        public void GuanDianXianType_moves_the_node_into_the_chosen_layer_and_its_pipes_follow()
+        public void GuanDianXianType_moves_the_node_into_the_chosen_layer_its_pipes_follow_and_the_district_under_the_double_click_stays()
         {
             using (var main = Start())
             {
                 Form host = Open(main, "点线联动");
                 main.MapControl.Action = SuperMap.UI.Action.Select2;
-                Click(main, 500100, 3500000);
-                Tick(Find<CheckedListBox>(host, "lbLayers"), "供水阀门");
-                Mouse(main, "OnMouseDoubleClick", 500100, 3500030);
+                Click(main, 500100, 3500200);
+                Tick(Find<CheckedListBox>(host, "lbLayers"), "供水消防栓");
+                Click(main, 500120, 3500230);
+                Mouse(main, "OnMouseDoubleClick", 500120, 3500230, 2);
                 Find<Button>(host, "uibtnLianjie").PerformClick();
                 Find<Button>(host, "btnOK").PerformClick();
 
-                Assert.Equal(0, OnDisk("GSGD", "bsm='dvFM2'").RecordCount);
-                Assert.Equal(0, OnDisk("dvFM", "bsm='dvFM2'").RecordCount);
-                Assert.Equal(1, OnDisk("dvFM", "bsm='dvFM23'").RecordCount);
-                Assert.Equal("dvFM23", OnDisk("GSGX", "bsm='GSGX1'").GetFieldValue("zddh"));
-                Assert.Equal("dvFM23", OnDisk("GSGX", "bsm='GSGX2'").GetFieldValue("qsdh"));
+                Assert.Equal(2, OnDisk("pybount", "").RecordCount);
+                Assert.Equal(0, OnDisk("GSGD", "bsm='dvXFS12'").RecordCount);
+                Assert.Equal(0, OnDisk("dvXFS", "bsm='dvXFS12'").RecordCount);
+                Assert.Equal(1, OnDisk("dvXFS", "bsm='dvXFS23'").RecordCount);
+                Assert.Equal("dvXFS23", OnDisk("GSGX", "bsm='GSGX9'").GetFieldValue("zddh"));
+                Assert.Equal("dvXFS23", OnDisk("GSGX", "bsm='GSGX10'").GetFieldValue("qsdh"));
             }
         }
 
