@@ -226,7 +226,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 float gdgc = 0;
                 for (int i = 0; i < m_dt.Rows.Count; i++)
                 {
-                    float.TryParse(m_dt.Rows[i]["gxgj"].ToString(), out gxgj);
+                    float.TryParse(m_dt.Rows[Math.Max(i - 1, 0)]["gxgj"].ToString(), out gxgj);
                     // The diameter is in millimetres. It is converted to metres and then to pixels
                     // with the vertical scale, so it matches the elevation rows.
                     gxgj = (float)((gxgj / 1000) * zong);

@@ -104,19 +104,36 @@ namespace SeldaTec.MapTools.Tests
         }
 
         [Fact]
-        public void PouMian_draws_the_profile_of_the_picked_pipes_with_the_ground_as_numbers()
+        public void PouMian_draws_the_profile_of_the_picked_pipes_with_the_ground_as_numbers_and_each_band_as_thick_as_its_pipe()
         {
             using (var main = Start())
             {
                 var toolBar = OpenToolBar(main, "剖面分析");
-                Click(main, 500050, 3500000);
-                Click(main, 500150, 3500000);
+                Click(main, 500000, 3500050);
+                Click(main, 500050, 3500100);
+                Click(main, 500170, 3500100);
                 DataTable profile = null;
-                WhileDialog<AnalystResultPouDuanMian>(() => toolBar.ToolStrip.Items["Analyst"].PerformClick(), form => profile = Drawing(form));
+                System.Drawing.Bitmap picture = null;
+                WhileDialog<AnalystResultPouDuanMian>(() => toolBar.ToolStrip.Items["Analyst"].PerformClick(), form =>
+                {
+                    profile = Drawing(form);
+                    picture = new System.Drawing.Bitmap(Find<PictureBox>(form, "pictureBox").Image);
+                });
 
-                Assert.Equal(3, profile.Rows.Count);
+                Assert.Equal(4, profile.Rows.Count);
                 Assert.Equal(typeof(double), profile.Columns["dmgc"].DataType);
+                // DN150, DN200, DN100: the band between two points, measured across its middle.
+                var bands = Enumerable.Range(1, 3).Select(i => Band(picture, profile.Rows[i - 1], profile.Rows[i])).ToList();
+                Assert.True(bands[1] > bands[0] && bands[0] > bands[2], string.Join(",", bands));
             }
+        }
+
+        private static int Band(System.Drawing.Bitmap picture, DataRow from, DataRow to)
+        {
+            int x = (int)((System.Convert.ToSingle(from["x"]) + System.Convert.ToSingle(to["x"])) / 2);
+            int top = (int)((System.Convert.ToSingle(from["ygd"]) + System.Convert.ToSingle(to["ygd"])) / 2);
+            var dark = Enumerable.Range(top - 2, 20).Where(y => picture.GetPixel(x, y).GetBrightness() < 0.6).ToList();
+            return dark.Last() - dark.First();
         }
 
         [Fact]
