@@ -72,6 +72,7 @@ namespace SeldaTec.MapTools.Conditions.XiTongGuanLi
                 OrderBy = new string[] { " valueSort asc " },
                 CursorType = CursorType.Static
             };
+            rd?.Dispose();
             rd = ComsStatic.dvConfig.Query(para);
             //如果该图层没有对应的配置数据，自动添加字段标注选项。
             if (rd.RecordCount == 0)
@@ -101,9 +102,11 @@ namespace SeldaTec.MapTools.Conditions.XiTongGuanLi
                     rd.SetFieldValue("valueEnable", 0);
                     rd.Update();
                 }
+                rdds.Dispose();
 
                 // Query again so the grid gets the new rows with their SmID values, sorted by
                 // valueSort.
+                rd.Dispose();
                 rd = ComsStatic.dvConfig.Query(para);
             }
             //绑定视图
@@ -145,10 +148,11 @@ namespace SeldaTec.MapTools.Conditions.XiTongGuanLi
             {
                 AttributeFilter = string.Format(" pzlx='标注字段配置' AND  gxlx='{0}' ", (uicbxLayer.SelectedItem as DoListItem).Key?.Replace("'", "''")),
                 ResultFields = new string[] { "smid", "gxlx", "pzlx", "pzKey", "pzValue", "valueBefore", "valueAfter", "valueSort", "valueEnable" },
-                OrderBy = new string[] { " valueSort desc " },
+                OrderBy = new string[] { " valueSort asc " },
                 CursorType = CursorType.Static
             };
 
+            rd.Dispose();
             rd = ComsStatic.dvConfig.Query(para);
 
             //绑定视图
