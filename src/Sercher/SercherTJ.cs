@@ -213,7 +213,7 @@ namespace SeldaTec.MapTools.Conditions.Sercher
 				}
 				uicbxFields.Items.Add(new DoListItem(fieldInfo.Name, fieldInfo.Caption));
 			}
-			uicbxFields.SelectedIndex = 0;
+			if (uicbxFields.Items.Count > 0) uicbxFields.SelectedIndex = 0;
 		}
 
 		/// <summary>

@@ -43,6 +43,7 @@ namespace SeldaTec.MapTools.Conditions.Sercher
             if (e.Geometry == null) return;
             // A clone is kept so the stored region does not depend on the event's geometry; any
             // shape that is not a region leaves m_geo null and Do will refuse to run.
+            m_geo?.Dispose();
             m_geo = e.Geometry.Clone() as GeoRegion;
             if (m_geo == null)
             {
@@ -97,6 +98,7 @@ namespace SeldaTec.MapTools.Conditions.Sercher
         {
             // Unhooks the map event so a closed panel stops receiving drawings.
             this.MapControl.Tracked -= TrackedHandler;
+            m_geo?.Dispose();
             base.AfterClose();
         }
     }
