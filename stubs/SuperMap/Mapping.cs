@@ -72,7 +72,7 @@ namespace SuperMap.Mapping
         public bool IsClipRegionEnabled { get; set; }
         public GeoRegion ClipRegion { get; set; }
 
-        /// <summary>Draws the current view (bounds as shown) to an image file of the type; false when it can't be written.</summary>
+        /// <summary>Draws the current view (bounds as shown) to an image file of the type; false when it can't be written (Mono's GDI+ reports that as a plain Exception).</summary>
         public bool OutputMapToFile(string fileName, ImageType type, int dpi, Rectangle2D bounds, bool flag)
         {
             var control = (SuperMap.UI.MapControl)Control;
@@ -91,7 +91,7 @@ namespace SuperMap.Mapping
                 }
                 return true;
             }
-            catch (Exception e) when (e is System.Runtime.InteropServices.ExternalException || e is System.IO.IOException || e is UnauthorizedAccessException || e is ArgumentException)
+            catch (Exception e) when (e is System.Runtime.InteropServices.ExternalException || e is System.IO.IOException || e is UnauthorizedAccessException || e is ArgumentException || e.GetType() == typeof(Exception))
             {
                 return false;
             }
