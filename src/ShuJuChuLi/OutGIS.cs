@@ -102,7 +102,9 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                     // Only features that intersect the tracked polygon are appended, so each
                     // export holds just the drawn area; geo must be non-null here, and the Do
                     // check above returns early when no tracked shape exists.
-                    ccc.Append(dv.Query(geo, 0, CursorType.Dynamic));
+                    Recordset rs = dv.Query(geo, 0, CursorType.Dynamic);
+                    ccc.Append(rs);
+                    rs.Dispose();
                     setting.SourceData = ccc;
                     dataExport.ExportSettings.Add(setting);
                 }

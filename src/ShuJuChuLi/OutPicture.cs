@@ -100,10 +100,10 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                 imageType = ImageType.PNG;
             }
             // The current view bounds are written at 96 DPI. The result flag drives the OK or
-            // error tip.
+            // error tip, and a failed export keeps the panel open.
             var o = MapControl.Map.OutputMapToFile(fileName, imageType, 96, MapControl.Map.ViewBounds, false);
             ComsStatic.ShowUIMessageTipOKorError(o, "地图导出图片");
-            return true;
+            return o;
         }
     }
 }

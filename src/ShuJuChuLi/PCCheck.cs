@@ -199,9 +199,9 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                 double spjj = ComsStatic.StringToDouble(drs[0]["gxspjj"], -1);
                 foreach (DataGridViewRow dr in uidgv.Rows)
                 {
-                    // The cell is looked up by the selected column name. A value of exactly 0 is
-                    // reported as empty, while a cell that cannot be parsed becomes -1 instead.
-                    double value = ComsStatic.StringToDouble(dr.Cells[cb.SelectedItem.ToString()].Value, -1);
+                    // The cell is looked up by the selected column name. An empty or unparsable
+                    // cell counts as 0 and, like a value of exactly 0, is reported as empty.
+                    double value = ComsStatic.StringToDouble(dr.Cells[cb.SelectedItem.ToString()].Value, 0);
                     if (value == 0)
                     {
                         // Lines in the message are joined with "\n\r".
@@ -273,7 +273,7 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
             {
                 // As with the coordinates, 0 counts as empty and the loop stops at the first
                 // offending row.
-                double value = ComsStatic.StringToDouble(dr.Cells[cb.SelectedItem.ToString()].Value, -1);
+                double value = ComsStatic.StringToDouble(dr.Cells[cb.SelectedItem.ToString()].Value, 0);
                 if (value == 0)
                 {
                     sb.AppendFormat("第{0}行中，地面高程为空或为0\n\r", dr.Index + 1);
@@ -372,7 +372,7 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
             {
                 // The same rules as the elevation check apply: 0 counts as empty, a limit of 0 is
                 // ignored, and only the first offending row is reported.
-                double value = ComsStatic.StringToDouble(dr.Cells[cb.SelectedItem.ToString()].Value, -1);
+                double value = ComsStatic.StringToDouble(dr.Cells[cb.SelectedItem.ToString()].Value, 0);
                 if (value == 0)
                 {
                     sb.AppendFormat("第{0}行中，管径为空\n\r", dr.Index + 1);

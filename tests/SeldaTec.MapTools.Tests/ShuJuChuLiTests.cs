@@ -97,13 +97,13 @@ namespace SeldaTec.MapTools.Tests
         }
 
         [Fact]
-        public void PCCheck_reports_the_survey_row_whose_coordinate_is_past_the_configured_maximum()
+        public void PCCheck_reports_a_coordinate_past_the_configured_maximum_and_an_empty_elevation()
         {
             using (var main = Start())
             {
                 string csv = NewPath("survey.csv");
                 Directory.CreateDirectory(Path.GetDirectoryName(csv));
-                File.WriteAllText(csv, "编号,X,Y,高程\r\nP1,500100,3500100,10.5\r\nP2,509000,3500200,11\r\n", Encoding.GetEncoding("GB18030"));
+                File.WriteAllText(csv, "编号,X,Y,高程\r\nP1,500100,3500100,\r\nP2,509000,3500200,11\r\n", Encoding.GetEncoding("GB18030"));
                 Form host = Open(main, "普查数据检查");
                 AnswerFileDialog(csv);
                 Find<Button>(host, "uiButton1").PerformClick();
@@ -113,6 +113,10 @@ namespace SeldaTec.MapTools.Tests
                 Find<UIComboBox>(host, "Y坐标").SelectedItem = "Y";
                 Find<Button>(host, "uibtnGdzb").PerformClick();
                 Assert.Equal("第2行中，X坐标的值大于配置项的最大值501000\n\r", LastTip());
+
+                Find<UIComboBox>(host, "地面高程").SelectedItem = "高程";
+                Find<Button>(host, "uibtnGdgc").PerformClick();
+                Assert.Equal("第1行中，地面高程为空或为0\n\r", LastTip());
             }
         }
 
