@@ -40,9 +40,9 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                 return;
             }
             //绑定时间
-            dpRQStart.Value = new DateTime(DateTime.Now.Year - 5, DateTime.Now.Month, DateTime.Now.Day);
-            // By default the start date is the same day five years earlier, and the end date is
-            // today at midnight.
+            dpRQStart.Value = DateTime.Today.AddYears(-5);
+            // By default the start date is the same day five years earlier (28 February for a 29
+            // February), and the end date is today at midnight.
             dpRQEnd.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
         }
         /// <summary>
