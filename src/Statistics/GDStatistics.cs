@@ -114,6 +114,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                         queryParameter.AttributeFilter = tzFilter;
                         // One query runs per checked combination, so the work grows with fsw count
                         // × tz count.
+                        MapBasic.ComsStatic.RecordsetDispose(recordset);
                         recordset = dv.Query(queryParameter);
                         //最终拼装统计结果
                         newRow[0] = item;
@@ -148,6 +149,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                         DataRow newRow = resultDT.NewRow();
                         fswFilter = item == "未知" ? string.Format(" {0} AND fsw is null ", tzFilter) : string.Format("{0} AND fsw='{1}'", tzFilter, item.Replace("'", "''"));
                         queryParameter.AttributeFilter = fswFilter;
+                        MapBasic.ComsStatic.RecordsetDispose(recordset);
                         recordset = dv.Query(queryParameter);
                         //最终拼装统计结果
                         newRow[0] = tz;

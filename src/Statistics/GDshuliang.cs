@@ -87,6 +87,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                 {
                     DatasetVector dv = layer.Dataset as DatasetVector;
                     // With isGeo set, each cell is the number of records meeting the drawn region.
+                    ComsStatic.RecordsetDispose(records);
                     records = dv.Query(geo, 1, CursorType.Static);
                     dr[layer.Caption] = records.RecordCount;
                 }

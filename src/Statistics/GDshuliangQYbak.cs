@@ -101,6 +101,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                 DatasetVector dv = layer.Dataset as DatasetVector;
                 // The "1=1" attribute filter keeps every record, so only the spatial test against
                 // the drawn region narrows the count.
+                ComsStatic.RecordsetDispose(records);
                 records = dv.Query(m_geo, 1, "1=1", CursorType.Static);
                 dr[layer.Caption] = records.RecordCount;
             }

@@ -74,6 +74,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
 
             foreach (string line in list.ToArray())
             {
+                ComsStatic.RecordsetDispose(records);
                 //统计
                 if (line == "未知")
                 {

@@ -80,6 +80,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             dt.Columns.Add("数量");
             string fieldValue = string.Empty;
             DataRow row;
+            Recordset counted;
             // One row is produced per record of this result, so the grouping by key passed here is
             // what keeps each field value to a single row.
             Recordset records = ComsStatic.QueryRecordset(dv, uitbSql.Text, new string[] { key }, new string[] { key }, new string[] { key });
@@ -98,22 +99,26 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                     if (string.IsNullOrEmpty(fieldValue))
                     {
                         row[0] = "未知";
-                        row[1] = dv.Query(gr, 0.0, string.Format("({0}) and {1} is null", uitbSql.Text, key), CursorType.Static).RecordCount;
+                        counted = dv.Query(gr, 0.0, string.Format("({0}) and {1} is null", uitbSql.Text, key), CursorType.Static);
                     }
                     else
                     {
                         row[0] = fieldValue;
                         // Single quotes in the value are doubled so a value like O'Brien stays one
                         // string literal; the key itself is inserted unquoted.
-                        row[1] = dv.Query(gr, 0.0, string.Format("({0}) and {1}='{2}'", uitbSql.Text, key, fieldValue.Replace("'", "''")), CursorType.Static).RecordCount;
+                        counted = dv.Query(gr, 0.0, string.Format("({0}) and {1}='{2}'", uitbSql.Text, key, fieldValue.Replace("'", "''")), CursorType.Static);
                     }
+                    row[1] = counted.RecordCount;
+                    ComsStatic.RecordsetDispose(counted);
 
                     dt.Rows.Add(row);
                     records.MoveNext();
                 }
                 row = dt.NewRow();
                 row[0] = "总量";
-                row[1] = dv.Query(gr, 0.0, uitbSql.Text, CursorType.Static).RecordCount;
+                counted = dv.Query(gr, 0.0, uitbSql.Text, CursorType.Static);
+                row[1] = counted.RecordCount;
+                ComsStatic.RecordsetDispose(counted);
                 dt.Rows.Add(row);
             }
             else
@@ -126,23 +131,25 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                     if (string.IsNullOrEmpty(fieldValue))
                     {
                         row[0] = "未知";
-                        row[1] = dv.Query(string.Format("({0}) and {1} is null", uitbSql.Text, key), CursorType.Static).RecordCount;
+                        counted = dv.Query(string.Format("({0}) and {1} is null", uitbSql.Text, key), CursorType.Static);
                     }
                     else
                     {
                         row[0] = fieldValue;
-                        row[1] = dv.Query(string.Format("({0}) and {1}='{2}'", uitbSql.Text, key, fieldValue.Replace("'", "''")), CursorType.Static).RecordCount;
+                        counted = dv.Query(string.Format("({0}) and {1}='{2}'", uitbSql.Text, key, fieldValue.Replace("'", "''")), CursorType.Static);
                     }
+                    row[1] = counted.RecordCount;
+                    ComsStatic.RecordsetDispose(counted);
                     dt.Rows.Add(row);
                     records.MoveNext();
                 }
                 row = dt.NewRow();
                 row[0] = "总量";
-                row[1] = dv.Query(uitbSql.Text, CursorType.Static).RecordCount;
+                counted = dv.Query(uitbSql.Text, CursorType.Static);
+                row[1] = counted.RecordCount;
+                ComsStatic.RecordsetDispose(counted);
                 dt.Rows.Add(row);
             }
-            // Only the grouped recordset is released; the recordsets returned by each dv.Query
-            // call in the loops are not.
             ComsStatic.RecordsetDispose(records);
             return dt;
         }
