@@ -145,8 +145,8 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
                 foreach (DataRow dr in m_dt.Rows)
                 {
-                    // Each row's x is the previous x plus its own scaled gxcd. Row 0 stays at 120
-                    // regardless of its length.
+                    // Each row's x is the previous x plus the previous row's scaled gxcd, the length
+                    // of the segment between them. Row 0 stays at 120.
                     double drV = heng * double.Parse(dr["gxcd"].ToString());
                     // xLeft is 60 % of the row's segment width in pixels. It shifts the length and
                     // diameter labels to the right of the point.
@@ -157,7 +157,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                     }
                     else
                     {
-                        heng_qidian = heng_qidian + drV;
+                        heng_qidian = heng_qidian + heng * double.Parse(m_dt.Rows[m_dt.Rows.IndexOf(dr) - 1]["gxcd"].ToString());
                         dr["x"] = heng_qidian;
                     }
                 }

@@ -1,7 +1,9 @@
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using SeldaTec.MapBasic;
 using SeldaTec.MapTools.Conditions.AnalystToolBar;
+using SuperMap.Data;
 using Sunny.UI;
 using Xunit;
 using static SeldaTec.MapTools.Tests.MapHost;
@@ -108,6 +110,10 @@ namespace SeldaTec.MapTools.Tests
         {
             using (var main = Start())
             {
+                Recordset first = ComsStatic.gsGuanXian.Query("bsm='GSGX17'", CursorType.Dynamic);
+                first.Edit();
+                first.SetFieldValue("cd", 300.0);
+                first.Update();
                 var toolBar = OpenToolBar(main, "剖面分析");
                 Click(main, 500000, 3500050);
                 Click(main, 500050, 3500100);
@@ -122,6 +128,8 @@ namespace SeldaTec.MapTools.Tests
 
                 Assert.Equal(4, profile.Rows.Count);
                 Assert.Equal(typeof(double), profile.Columns["dmgc"].DataType);
+                // 300 m, 100 m and 100 m: the last point ends the axis at x 700.
+                Assert.Equal(700, System.Convert.ToDouble(profile.Rows[3]["x"]), 3);
                 // DN150, DN200, DN100: the band between two points, measured across its middle.
                 var bands = Enumerable.Range(1, 3).Select(i => Band(picture, profile.Rows[i - 1], profile.Rows[i])).ToList();
                 Assert.True(bands[1] > bands[0] && bands[0] > bands[2], string.Join(",", bands));
