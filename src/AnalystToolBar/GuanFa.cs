@@ -60,6 +60,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
             if (rs.RecordCount == 0)
             {
+                ComsStatic.RecordsetDispose(rs);
                 Sunny.UI.UIMessageTip.ShowError("当前鼠标双击点附近没有找到管线信息");
                 return;
             }
@@ -73,10 +74,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             {
                 geoLine = rs.GetGeometry() as GeoLine;
                 distance = Geometrist.Distance(gp, geoLine);
-                // lastDistance == 0 doubles as "nothing picked yet", so the first pipe is always
-                // taken; a later pipe at distance 0 also replaces it, and ties go to the later
-                // record.
-                if (distance <= lastDistance || lastDistance == 0)
+                // The first pipe is always taken; a later pipe replaces it when it is as near or
+                // nearer, so ties go to the later record.
+                if (distance <= lastDistance || lastGeoLine == null)
                 {
                     lastDistance = distance;
                     lastGeoLine = geoLine;
@@ -176,6 +176,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
             if (rs.RecordCount == 0)
             {
+                ComsStatic.RecordsetDispose(rs);
                 Sunny.UI.UIMessageTip.ShowError("无法查找到任何阀门信息");
                 return;
             }
@@ -192,6 +193,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             // The edge ID passed here is the pipe's "objectid" field value, matching EdgeIDField
             // set above, not the recordset's internal ID found by the nearest-pipe loop.
             FacilityAnalystResult analystResult = pAnalyst.FindCriticalFacilitiesUpFromEdge(objIDs.ToArray(), objectidJSLK, true);
+            ComsStatic.RecordsetDispose(rs);
 
             if (analystResult == null)
             {
@@ -202,6 +204,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             //判断阀门是否是目标阀门
             rs = dv1.Query($"SmNodeID in ({string.Join(",", analystResult.Nodes)})", CursorType.Dynamic);
             uidgv.setUIDataGridView(rs.RecordsetToDataTable(), ",tz,fsw,xh,gg,cz,kj,dzms,bz,");
+            ComsStatic.RecordsetDispose(rs);
             pAnalyst.Dispose();
         }
 

@@ -166,6 +166,10 @@ namespace SeldaTec.MapTools.Tests
             using (var main = Start())
             {
                 Form host = Open(main, "关阀分析");
+                // Right on GSGX1 at the map's centre, 5 m from GSGX17.
+                main.MapControl.Map.Center = new Point2D(500005, 3500000);
+                Mouse(main, "OnMouseDoubleClick", 500005, 3500000);
+                Assert.Equal("GSGX1", Find<UITextBox>(host, "uitb_bsm").Text);
                 Mouse(main, "OnMouseDoubleClick", 500250, 3500002);
                 Assert.Equal("GSGX3", Find<UITextBox>(host, "uitb_bsm").Text);
                 Find<Button>(host, "uiButton1").PerformClick();
