@@ -50,11 +50,13 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             SuperMap.Data.Recordset rd = ComsStatic.gsGuanXian.Query(geo, 1, " enabled=1 ", SuperMap.Data.CursorType.Dynamic);
             if (rd.IsEmpty)
             {
+                ComsStatic.RecordsetDispose(rd);
                 UIMessageTip.ShowError("当前区域内没有查询到数据");
                 return;
             }
 
             DataTable dt_全部 = ComsStatic.RecordsetToDataTable(rd);
+            ComsStatic.RecordsetDispose(rd);
             // Keeps only the listed columns, in this order, so every column named here must exist
             // in the recordset.
             DataTable dtNew = dt_全部.DefaultView.ToTable(false, "smid", "bsm", "qsdh", "zddh", "lx", "cz", "gj", "cd", "dzms", "msfs", "msrq", "qsdw");
@@ -96,9 +98,12 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 dr["nxyj"] = i_yujingnianxian;
                 dr["nxbz"] = i_biaozhunnianxian;
 
-                // Parse throws when the burial date is empty or not a date, which aborts the whole
-                // analysis.
-                DateTime d = DateTime.Parse(dr["msrq"].ToString());//埋设时间
+                // A burial date that is empty or not a date leaves the row with the missing ones.
+                if (!DateTime.TryParse(dr["msrq"].ToString(), out DateTime d))//埋设时间
+                {
+                    dt_无数据.ImportRow(dr);
+                    continue;
+                }
                 // Example: buried 2000-06-01 with a 30-year standard life, the row counts as
                 // over-age after 2030-06-01.
                 if (DateTime.Now > d.AddYears(i_biaozhunnianxian)) dt_超出年限.ImportRow(dr);

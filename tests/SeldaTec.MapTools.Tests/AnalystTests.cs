@@ -70,6 +70,10 @@ namespace SeldaTec.MapTools.Tests
         {
             using (var main = Start())
             {
+                Recordset undated = ComsStatic.gsGuanXian.Query("bsm='GSGX2'", CursorType.Dynamic);
+                undated.Edit();
+                undated.SetFieldValue("msrq", null);
+                undated.Update();
                 var toolBar = OpenToolBar(main, "预警分析");
                 DrawRegion(main, 499990, 3499990, 500210, 3500010);
                 var tables = WhileDialog<AnalystResultTabControl>(() => toolBar.ToolStrip.Items["Analyst"].PerformClick());
@@ -78,7 +82,8 @@ namespace SeldaTec.MapTools.Tests
                 var overAge = Table(tables, "超出使用年限").Rows.Cast<DataRow>().Select(r => (string)r["bsm"]).ToList();
                 Assert.Contains("GSGX1", overAge);
                 Assert.Contains("GSGX3", overAge);
-                Assert.Equal(0, Table(tables, "缺少配置预警").Rows.Count);
+                // GSGX2 has lost its burial date.
+                Assert.Equal("GSGX2", Table(tables, "缺少配置预警").Rows.Cast<DataRow>().Single()["bsm"]);
             }
         }
 
