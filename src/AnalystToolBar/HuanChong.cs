@@ -64,6 +64,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                     continue;
                 }
                 // A buffer distance of 0 queries against the circle itself.
+                ComsStatic.RecordsetDispose(rs);
                 rs = datasetVector.Query(this.geoCircle, 0, "", CursorType.Dynamic);
 
                 if(rs== null || rs.RecordCount == 0)
@@ -84,8 +85,10 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
         private void MapControl_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Converts the click from screen pixels to map coordinates. Clearing the tracking
-            // layer first leaves only the new centre marker on screen.
+            // layer first leaves only the new centre marker on screen, so the old circle is
+            // dropped too and must be built again.
             pClick = MapControl.Map.PixelToMap(new System.Drawing.Point(e.X, e.Y));
+            this.geoCircle = null;
 
             GeoPoint geoPoint2 = new GeoPoint(pClick);
             geoPoint2.Style = geoStyle_Red_Mark5mm;

@@ -198,6 +198,10 @@ namespace SeldaTec.MapTools.Tests
                 var tables = PressOK(main, host);
                 Assert.Equal(2, Table(tables, "供水管线").Rows.Count);
                 Assert.Equal(1, Table(tables, "供水阀门").Rows.Count);
+
+                // A new centre drops the circle, which must be built again.
+                Mouse(main, "OnMouseDoubleClick", 500300, 3500000);
+                Assert.Null(PressOK(main, host));
             }
         }
 
