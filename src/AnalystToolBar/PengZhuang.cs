@@ -89,9 +89,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
         private double[] getJingJu()
         {
             SuperMap.Data.Recordset rds = ComsStatic.dvConfig.Query(" pzlx='净距配置' ", SuperMap.Data.CursorType.Dynamic);
-            // Without exactly one clearance configuration both clearances become 0 and the
-            // analysis still runs.
-            if (rds == null || rds.RecordCount != 1) return new double[2] { 0, 0 };
+            // Without exactly one clearance configuration no clearances are returned, and Do
+            // stops.
+            if (rds == null || rds.RecordCount != 1) return new double[0];
             rds.MoveFirst();
 
             return new double[2] { rds.GetDouble("gxspjj"), rds.GetDouble("gxczjj") };
@@ -112,9 +112,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 return false;
             }
 
-            // Text that does not convert gives -1; only a value of 0 is refused.
+            // Text that does not convert gives -1; a value of 0 or less is refused.
             double banjing = ComsStatic.StringToDouble(uitbBanjing.Text, -1);
-            if (banjing == 0)
+            if (banjing <= 0)
             {
                 UIMessageTip.ShowError("请输入正确的分析半径");
                 return false;

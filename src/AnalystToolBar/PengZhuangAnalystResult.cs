@@ -100,9 +100,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             _qqgc = double.Parse(dr1[0]["qdgc"].ToString());
             _zqgc = double.Parse(dr1[0]["zdgc"].ToString());
             // Removes the chosen pipe and every pipe sharing one of its end points, plus rows
-            // without end point ids; touching neighbours would otherwise always report zero
-            // clearance.
-            DataRow[] sameline = m_dt.Select(string.Format(" qsdh='{0}' OR zddh='{0}' OR qsdh='{1}' OR zddh='{1}' OR qdsmid is null OR zdsmid is null ", dr1[0]["qsdh"].ToString().Replace("'", "''"), dr1[0]["zddh"].ToString().Replace("'", "''")));
+            // without end point ids or end elevations; touching neighbours would otherwise always
+            // report zero clearance.
+            DataRow[] sameline = m_dt.Select(string.Format(" qsdh='{0}' OR zddh='{0}' OR qsdh='{1}' OR zddh='{1}' OR qdsmid is null OR zdsmid is null OR ISNULL(qdgc,'')='' OR ISNULL(zdgc,'')='' ", dr1[0]["qsdh"].ToString().Replace("'", "''"), dr1[0]["zddh"].ToString().Replace("'", "''")));
             foreach (DataRow dr in sameline)
             {
                 // Rows are gathered by Select first and removed afterwards, because removing while
