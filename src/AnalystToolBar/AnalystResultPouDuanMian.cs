@@ -412,6 +412,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
                     graph.DrawLine(pen, float.Parse(m_dt.Rows[i]["x"].ToString()), float.Parse(m_dt.Rows[i]["y"].ToString()) + (gxgj_zong * 0.5f), float.Parse(m_dt.Rows[i]["x"].ToString()), 596f);
                 }
+                pen.Dispose();
                 #endregion 绘制坐标数展示
             }
             #endregion 横断面图
@@ -422,6 +423,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
 
             pictureBox.Image = bitmap;
+            graph.Dispose();
+            font.Dispose();
+            fontTitle.Dispose();
         }
 
         /// <summary>

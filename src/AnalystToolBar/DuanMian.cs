@@ -160,7 +160,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             MapControl.Map.RefreshTrackingLayer();
 
             // Only enabled pipes with both end codes are kept, because the click handler needs
-            // both endpoints. The recordset is held until AfterClose disposes it.
+            // both endpoints. The recordset is held until the next section line or AfterClose
+            // disposes it.
+            ComsStatic.RecordsetDispose(m_Guanxian);
             m_Guanxian = ComsStatic.gsGuanXian.Query(m_TheLine, 0, " enabled=1 and qsdh is not null and zddh is not null ", CursorType.Static);
             if (m_Guanxian.RecordCount < 1)
             {

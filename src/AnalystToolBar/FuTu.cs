@@ -47,11 +47,13 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             Recordset rst = ComsStatic.gsGuanXian.Query(gRegion, 0, " enabled=1 ", CursorType.Static);
             if (rst.IsEmpty)
             {
+                ComsStatic.RecordsetDispose(rst);
                 UIMessageTip.ShowError("当前区域内没有查询到数据");
                 return;
             }
 
             DataTable dt1 = ComsStatic.RecordsetToDataTable(rst, true, null);
+            ComsStatic.RecordsetDispose(rst);
             dt1 = ComsStatic.GetJSLKbyJSJDPT(dt1);  //加入或修改字段 JSSL JSLK c_jsj jsjd pt 相关的计算值
             dt1.Columns.Add(new DataColumn() { ColumnName = "bzgdms", Caption = "标准埋深" });
             // The standard-depth column is moved to position 2 so it sits near the front of the
@@ -75,6 +77,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
             AnalystResultTabControl frm = new AnalystResultTabControl(dts, "覆土分析结果");
             frm.ShowDialog();
+            frm.Dispose();
             CloseToolBar();
 
         }

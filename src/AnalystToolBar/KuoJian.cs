@@ -58,6 +58,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 }
 
                 DataTable dataTable = ComsStatic.RecordsetToDataTable(recordset, true, null);
+                ComsStatic.RecordsetDispose(recordset);
                 // Layers with no hits are left out, so the result dialog shows only affected
                 // layers.
                 if(dataTable.Rows.Count==0)

@@ -68,6 +68,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 dr["zddh"] = recordset.GetFieldValue("zddh");
                 dr["gj"] = recordset.GetFieldValue("gj");
                 dr["cd"] = recordset.GetFieldValue("cd");
+                ComsStatic.RecordsetDispose(recordset);
                 dtSelect.Rows.Add(dr);
 
                 if (dtSelect.Rows.Count > 1)
@@ -87,6 +88,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             else
             {
                 // A pipe that fails the query also resets the chain.
+                ComsStatic.RecordsetDispose(recordset);
                 dtSelect.Rows.Clear();
                 UIMessageTip.ShowError("当前选择管线的信息错误，请重新选择！", 1000, false);
             }
@@ -120,6 +122,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             {
                 // Each pipe contributes its start point; the last pipe also contributes its end
                 // point, so n pipes give n + 1 profile points.
+                ComsStatic.RecordsetDispose(recordset);
                 recordset = ComsStatic.QueryRecordset(ComsStatic.gsGuanDian, $" bsm ='{dr["qsdh"].ToString().Replace("'", "''")}' ");
                 if (recordset.RecordCount == 1)
                 {
@@ -138,6 +141,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 }
                 if (dtSelect.Rows.IndexOf(dr) == dtSelect.Rows.Count - 1)
                 {
+                    ComsStatic.RecordsetDispose(recordset);
                     recordset = ComsStatic.QueryRecordset(ComsStatic.gsGuanDian, $" bsm ='{dr["zddh"].ToString().Replace("'", "''")}' ");
                     if (recordset.RecordCount == 1)
                     {
@@ -166,6 +170,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             }
             else
             {
+                ComsStatic.RecordsetDispose(recordset);
                 UIMessageTip.ShowError("构建查询结果失败，请重新选择连续的管线进行分析", 1000, false);
             }
         }
