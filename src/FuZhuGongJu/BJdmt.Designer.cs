@@ -54,6 +54,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
         //查询
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            if (uicbx.SelectedItem == null) return;
             SuperMap.Data.DatasetVector datasetVector = ComsStatic.Datasource.Datasets[((DoListItem)uicbx.SelectedItem).Key] as SuperMap.Data.DatasetVector;
             string queryStr = "";
             if (!String.IsNullOrEmpty(uitbkey.Text)) queryStr = String.Format("tz like '%{0}%' OR  fsw like '%{0}%' OR xh like '%{0}%' OR dzms  like '%{0}%'", uitbkey.Text.Replace("'", "''"));
@@ -73,6 +74,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
         //组合图集中显示图片
         private void uilb_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (uilb.SelectedItem == null) return;
             var imgUrl = ComsStatic.webTool + "uploadImg/"+((DoListItem)uilb.SelectedItem).Key;
             LoadPicture(picbox1, "-01.jpg");
             LoadPicture(picbox2, "-02.jpg");
@@ -154,8 +156,17 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             PictureBox ctr = this.uicms.SourceControl as PictureBox;
             String saveName = ((DoListItem)uilb.SelectedItem).Key + "-" + ctr.Tag.ToString()+".jpg";
             System.Net.WebClient webClient = new System.Net.WebClient();
-            //httphandler地址
-            var resultData = webClient.UploadFile(ComsStatic.webTool + "Tools/PictureUpload.ashx?action=UpLoadFile&name="+ saveName, "POST", path);
+            byte[] resultData;
+            try
+            {
+                //httphandler地址
+                resultData = webClient.UploadFile(ComsStatic.webTool + "Tools/PictureUpload.ashx?action=UpLoadFile&name="+ saveName, "POST", path);
+            }
+            catch (System.Net.WebException ex)
+            {
+                ComsStatic.ShowErrorLog("图片上传失败", ex.Message);
+                return;
+            }
             var resultStr = System.Text.Encoding.GetEncoding("gb2312").GetString(resultData);
             if (String.IsNullOrEmpty(resultStr))
             {
@@ -178,7 +189,16 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             String saveName = ((DoListItem)uilb.SelectedItem).Key + "-" + ctr.Tag.ToString() + ".jpg";
 
             System.Net.WebClient webClient = new System.Net.WebClient();
-            var resultData = webClient.UploadFile(ComsStatic.webTool + "Tools/PictureUpload.ashx?action=UpLoadFile&name=" + saveName, "POST", imgNoPath);
+            byte[] resultData;
+            try
+            {
+                resultData = webClient.UploadFile(ComsStatic.webTool + "Tools/PictureUpload.ashx?action=UpLoadFile&name=" + saveName, "POST", imgNoPath);
+            }
+            catch (System.Net.WebException ex)
+            {
+                ComsStatic.ShowErrorLog("图片删除失败", ex.Message);
+                return;
+            }
             var resultStr = System.Text.Encoding.GetEncoding("gb2312").GetString(resultData);
             if (String.IsNullOrEmpty(resultStr))
             {

@@ -78,6 +78,10 @@ namespace SeldaTec.MapTools.Tests
                 string key = ((DoListItem)nodes.SelectedItem).Key;
                 byte[] stored = new WebClient().DownloadData(ComsStatic.webTool + "uploadImg/" + key + "-01.jpg");
                 Assert.Equal(System.IO.File.ReadAllBytes(System.IO.Path.Combine(SeldaTec.Commons.Paths.ApplicationResourcesDir, "no.png")), stored);
+
+                ComsStatic.webTool = "http://127.0.0.1:1/";
+                menu.Items["PicDelete"].PerformClick();
+                Assert.Equal("图片删除失败", LastTip());
             }
         }
 
