@@ -46,10 +46,12 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             if (pyBount == null)
             {
                 UIMessageTip.ShowError("当前数据源中不包含相应的矢量数据集");
+                uibtnAdd.Enabled = uibtnUpdate.Enabled = uibtnDel.Enabled = false;
                 return;
             }
             // The cursor is dynamic so AddNew, Edit and Delete can write through it; the "1=1"
             // filter loads every record, and the grid is rebuilt from it each time.
+            ComsStatic.RecordsetDispose(rd);
             rd = pyBount.Query("1=1", CursorType.Dynamic);
             ComsStatic.setUIDataGridView(uidgvTable, ComsStatic.RecordsetToDataTable(rd), null, ",smid,");
         }
@@ -87,8 +89,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             // second click.
             MapControl.Map.TrackingLayer.Clear();
             MapControl.Map.Refresh();
-            // Reloading replaces rd with a fresh query so the grid shows the new row; the previous
-            // recordset is not disposed here.
+            // Reloading releases rd and replaces it with a fresh query so the grid shows the new row.
             OnLoad(e);
         }
 

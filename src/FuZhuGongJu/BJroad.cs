@@ -30,16 +30,18 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
 
         protected override void OnLoad(EventArgs e)
         {
-            // Without the "pyroad" dataset, rd stays null and every button handler below
-            // dereferences it.
+            // Without the "pyroad" dataset, rd stays null, so the buttons that write through it
+            // are disabled.
             DatasetVector dsv = ComsStatic.Datasource.Datasets["pyroad"] as DatasetVector;
             if (dsv == null)
             {
                 UIMessageTip.ShowError("当前数据源中不包含相应的矢量数据集", 1000, false);
+                uibtnAdd.Enabled = uibtnUpdate.Enabled = uibtnDel.Enabled = false;
                 return;
             }
-            // "1=1" selects every record. The static cursor is kept open in rd for the panel's
-            // lifetime and reused by the add, edit and delete handlers.
+            // "1=1" selects every record. The static cursor is kept open in rd until the next
+            // reload, which releases it, and is used by the add, edit and delete handlers.
+            ComsStatic.RecordsetDispose(rd);
             rd = dsv.Query("1=1", CursorType.Static);       //获得记录集
             ComsStatic.setUIDataGridView(uidgvTable, ComsStatic.RecordsetToDataTable(rd, false), null, ",smid,");
         }
@@ -76,7 +78,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             MapControl.Map.TrackingLayer.Clear();
             MapControl.Map.Refresh();
             // Re-running OnLoad re-queries the whole dataset into a new recordset and rebinds the
-            // grid, so the added row appears. The earlier recordset is not disposed here.
+            // grid, so the added row appears.
             OnLoad(e);
         }
 
@@ -140,8 +142,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
 
         public override void AfterClose()
         {
-            // rd is released only when the panel closes, so it must stay valid across every button
-            // handler.
+            // The last recordset OnLoad opened is released when the panel closes.
             ComsStatic.RecordsetDispose(rd);
             base.AfterClose();
         }

@@ -86,6 +86,29 @@ namespace SeldaTec.MapTools.Tests
         }
 
         [Fact]
+        public void BJdmt_searches_and_BJroad_adds_nothing_on_a_datasource_without_point_layers_and_roads()
+        {
+            string path;
+            using (Start())
+            {
+                path = ComsStatic.Datasource.FilePath;
+                foreach (string name in new[] { "dvFM", "dvXFS", "dvSB", "dvTZD", "pyroad" }) ComsStatic.Datasource.Datasets.Delete(name);
+            }
+            using (var main = new MainForm(path))
+            {
+                main.Show();
+                Form host = Open(main, "节点图片信息管理");
+                Find<Button>(host, "uiButton1").PerformClick();
+                Assert.Empty(Find<UIListBox>(host, "uilb").Items);
+
+                host = Open(main, "交通道路信息管理");
+                DrawRegion(main, 499900, 3499900, 500100, 3500020);
+                Find<UITextBox>(host, "uitbName").Text = "中山路";
+                Find<Button>(host, "uibtnAdd").PerformClick();
+            }
+        }
+
+        [Fact]
         public void BZCheQi_labels_the_picked_pipe_with_its_flag_fields_at_the_second_click()
         {
             using (var main = Start())
