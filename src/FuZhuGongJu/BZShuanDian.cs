@@ -82,9 +82,9 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
 
 
 
-                m_StartPoint = Point2D.Empty;
-                m_EndPoint = Point2D.Empty;
             }
+            m_StartPoint = Point2D.Empty;
+            m_EndPoint = Point2D.Empty;
         }
 
         public override void AfterClose()

@@ -64,11 +64,10 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 MapControl.Map.TrackingLayer.Add(geoLine, "geoLine");
 
 
-                m_StartPoint = Point2D.Empty;
-                m_EndPoint = Point2D.Empty;
-
                 MapControl.Map.RefreshTrackingLayer();
             }
+            m_StartPoint = Point2D.Empty;
+            m_EndPoint = Point2D.Empty;
         }
 
         public override void AfterClose()
