@@ -75,6 +75,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 if (recordset.RecordCount != 1)
                 {
                     UIMessageTip.ShowError("一次只可标记一条管线");
+                    ComsStatic.RecordsetDispose(recordset);
                     return;
                 }
 
@@ -91,6 +92,8 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 if (rdConfig.RecordCount == 0)
                 {
                     UIMessageTip.ShowError("选中的图层未配置标注字段信息");
+                    ComsStatic.RecordsetDispose(recordset);
+                    ComsStatic.RecordsetDispose(rdConfig);
                     return;
                 }
 

@@ -52,6 +52,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             if (recordset.Dataset.Name != ComsStatic.gsGuanXian.Name)
             {
                 UIMessageTip.ShowError("当前选择图层不是管线图层");
+                ComsStatic.RecordsetDispose(recordset);
                 return;
             }
 
@@ -68,6 +69,8 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             if (config.RecordCount == 0)
             {
                 UIMessageTip.ShowError("选中的图层未配置标注字段信息");
+                ComsStatic.RecordsetDispose(recordset);
+                ComsStatic.RecordsetDispose(config);
                 return;
             }
 
