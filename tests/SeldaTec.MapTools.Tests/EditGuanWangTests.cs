@@ -112,6 +112,28 @@ namespace SeldaTec.MapTools.Tests
         }
 
         [Fact]
+        public void GuanDianXianType_refuses_a_preview_made_for_another_pick()
+        {
+            using (var main = Start())
+            {
+                Form host = Open(main, "点线联动");
+                main.MapControl.Action = SuperMap.UI.Action.Select2;
+                Tick(Find<CheckedListBox>(host, "lbLayers"), "供水消防栓");
+                Click(main, 500100, 3500100);
+                Mouse(main, "OnMouseDoubleClick", 500120, 3500130, 2);
+                Find<Button>(host, "uibtnLianjie").PerformClick();
+                Click(main, 500100, 3500200);
+                Find<Button>(host, "btnOK").PerformClick();
+                Assert.Equal("dvFM7", OnDisk("GSGX", "bsm='GSGX6'").GetFieldValue("qsdh"));
+
+                Find<Button>(host, "uibtnLianjie").PerformClick();
+                Drag(main, 500190, 3500190, 500310, 3500210);
+                Find<Button>(host, "btnOK").PerformClick();
+                Assert.Equal(1, OnDisk("GSGD", "bsm='dvXFS12'").RecordCount);
+            }
+        }
+
+        [Fact]
         public void GuanDianBianGeng_repoints_the_pipes_of_one_node_to_another()
         {
             using (var main = Start())
