@@ -55,6 +55,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 if (tSelections.Length > 0) tSelections[0].Clear();
                 return;
             }
+            // The earlier preview's line is dropped, so Do refuses until this preview completes.
+            _geoLine = null;
             rdSelect =tSelections[0].ToRecordset();
             // Order matters: the start node comes from the first selected pipe's qsdh and the end
             // node from the second's zddh.

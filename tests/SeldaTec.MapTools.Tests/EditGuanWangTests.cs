@@ -218,8 +218,19 @@ namespace SeldaTec.MapTools.Tests
         {
             using (var main = Start())
             {
+                Recordset dangling = ComsStatic.gsGuanXian.Query("bsm='GSGX3'", CursorType.Dynamic);
+                dangling.Edit();
+                dangling.SetFieldValue("qsdh", "dvFM99");
+                dangling.Update();
                 Form host = Open(main, "管线合并");
                 main.MapControl.Action = SuperMap.UI.Action.Select2;
+                Drag(main, 500010, 3499990, 500140, 3500010);
+                Find<Button>(host, "uiButton1").PerformClick();
+                Drag(main, 500210, 3499990, 500340, 3500010);
+                Find<Button>(host, "uiButton1").PerformClick();
+                Find<Button>(host, "btnOK").PerformClick();
+                Assert.Equal(2, OnDisk("GSGX", "bsm IN ('GSGX3', 'GSGX4')").RecordCount);
+
                 Drag(main, 500010, 3499990, 500140, 3500010);
                 Find<Button>(host, "uiButton1").PerformClick();
                 Find<Button>(host, "btnOK").PerformClick();
