@@ -41,11 +41,12 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 return;
             }
             rd = _selection[0].ToRecordset();
-            // A single geometry from another layer is refused, but rd still holds it, so a
-            // following Do acts on that record.
+            // A single geometry from another layer is refused and dropped, so a following Do
+            // refuses too.
             if (rd.Dataset.Name != ComsStatic.gsGuanXian.Name)
             {
                 Sunny.UI.UIMessageTip.ShowError("仅可以选择供水管线图层！");
+                rd = null;
                 return;
             }
             rd.MoveFirst();

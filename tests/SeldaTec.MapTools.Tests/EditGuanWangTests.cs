@@ -52,6 +52,13 @@ namespace SeldaTec.MapTools.Tests
                 Find<Button>(host, "btnOK").PerformClick();
                 Assert.Equal(0, OnDisk("GSGD", "bsm='dvSB21'").RecordCount);
                 Assert.Equal(0, OnDisk("dvSB", "bsm='dvSB21'").RecordCount);
+                host.Close();
+
+                host = Open(main, "管线删除");
+                Open(main, "点线联动");
+                Click(main, 500100, 3500000);
+                Find<Button>(host, "btnOK").PerformClick();
+                Assert.Equal(1, OnDisk("dvFM", "bsm='dvFM2'").RecordCount);
             }
         }
 
