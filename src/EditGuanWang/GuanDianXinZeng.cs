@@ -52,6 +52,9 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             }
 
             Point2D _pt2d = base.MapControl.Map.PixelToMap(new System.Drawing.Point(e.X,e.Y));
+            // Each double-click forgets the pipe of the one before; only a pick with the box
+            // checked sets it again.
+            gxSMID = 0;
             if (uiCBpol.Checked)
             {
                 GeoPoint _gePt = new GeoPoint(_pt2d);
@@ -101,7 +104,9 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 return false;
             }
             EditHistory _editHistory = new EditHistory();
-            _editHistory.Capacity = 5;
+            // A split records seven entries: the node's and each segment's AddNew and Modify,
+            // and the deleted pipe.
+            _editHistory.Capacity = 7;
 
             Layer _layer = LayerPanel.SelectLayers[0];
             // The node's objectid is the current maximum plus one, e.g. 57 gives 58, and bsm is

@@ -180,13 +180,14 @@ namespace SeldaTec.MapTools.Tests
         }
 
         /// <summary>新增管点信息: a valve double-clicked onto pipe GSGX1, which is to be split.</summary>
-        private static void AddValveOnPipeOne(SeldaTec.MapBasic.MainForm main)
+        private static Form AddValveOnPipeOne(SeldaTec.MapBasic.MainForm main)
         {
             Form host = Open(main, "新增管点信息");
             Tick(Find<CheckedListBox>(host, "lbLayers"), "供水阀门");
             Find<UICheckBox>(host, "uiCBpol").Checked = true;
             Mouse(main, "OnMouseDoubleClick", 500040, 3500001);
             Find<Button>(host, "btnOK").PerformClick();
+            return host;
         }
 
         [Fact]
@@ -194,12 +195,20 @@ namespace SeldaTec.MapTools.Tests
         {
             using (var main = Start())
             {
-                AddValveOnPipeOne(main);
+                Form host = AddValveOnPipeOne(main);
 
                 Assert.Equal(1, OnDisk("dvFM", "bsm='dvFM23'").RecordCount);
                 Assert.Equal(0, OnDisk("GSGX", "bsm='GSGX1'").RecordCount);
                 Assert.Equal(1, OnDisk("GSGX", "qsdh='dvTZD1' AND zddh='dvFM23'").RecordCount);
                 Assert.Equal(1, OnDisk("GSGX", "qsdh='dvFM23' AND zddh='dvFM2'").RecordCount);
+
+                var split = Find<UICheckBox>(host, "uiCBpol");
+                Mouse(main, "OnMouseDoubleClick", 500050, 3500101);
+                split.Checked = false;
+                Mouse(main, "OnMouseDoubleClick", 500050, 3500150);
+                split.Checked = true;
+                Find<Button>(host, "btnOK").PerformClick();
+                Assert.Equal(1, OnDisk("GSGX", "bsm='GSGX5'").RecordCount);
             }
         }
 
