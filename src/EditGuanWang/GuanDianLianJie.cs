@@ -100,6 +100,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
 
             mygp.Style = ComsStatic.geoStyle_Red_Mark5mm;
 
+            // A new pick outdates the previewed line, so Do waits for the next preview.
+            _geoLine = null;
             //记录两个点位 
             if(_goeLinePoints.Count == 2) _goeLinePoints.Remove(1);
             // With two points held, index 1 was just removed, so another double-click replaces the

@@ -176,6 +176,13 @@ namespace SeldaTec.MapTools.Tests
                 Assert.Equal("dvTZD8", pipe.GetFieldValue("qsdh"));
                 Assert.Equal("dvTZD13", pipe.GetFieldValue("zddh"));
                 Assert.Equal(1, pipe.GetFieldValue("enabled"));
+
+                Mouse(main, "OnMouseDoubleClick", 500300, 3500200);
+                Mouse(main, "OnMouseDoubleClick", 500300, 3500100);
+                Find<Button>(host, "uibtnLianjie").PerformClick();
+                Mouse(main, "OnMouseDoubleClick", 500400, 3500200);
+                Find<Button>(host, "btnOK").PerformClick();
+                Assert.Equal(0, OnDisk("GSGX", "bsm='GSGX23'").RecordCount);
             }
         }
 
