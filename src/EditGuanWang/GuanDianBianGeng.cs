@@ -54,6 +54,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             if (recordset.RecordCount < 1)
             {
                 UIMessageTip.ShowError("当前鼠标双击点附近没有找到管线节点", 1000);
+                ComsStatic.RecordsetDispose(recordset);
                 return;
             }
 
@@ -65,10 +66,9 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             {
                 tempPoint = new GeoPoint(recordset.GetDouble("x"), recordset.GetDouble("y"));
                 tempDistance = Geometrist.Distance(sellPt, tempPoint);
-                // A dbMinDistance of 0 marks "nothing picked yet", so the first record always
-                // wins. After an exact hit at distance 0, every later record also replaces it.
+                // A null point marks "nothing picked yet", so the first record always wins.
                 // With equal distances the last record read is kept.
-                if (tempDistance <= dbMinDistance || dbMinDistance == 0)
+                if (tempDistance <= dbMinDistance || point == null)
                 {
                     dbMinDistance = tempDistance;
                     point = tempPoint;
@@ -118,6 +118,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 //显示
                 this.uiLabelX.Text = string.Format("新节点:{0} 标识码:{1}", recordset.GetString("fldm"), bsm);
             }
+            ComsStatic.RecordsetDispose(recordset);
         }
 
         public override object Do(DockPanel dockPanel = null)

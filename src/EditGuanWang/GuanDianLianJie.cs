@@ -68,6 +68,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             if (rs.RecordCount == 0)
             {
                 UIMessageTip.ShowError("当前鼠标双击点附近没有找到管线节点");
+                ComsStatic.RecordsetDispose(rs);
                 return;
             }
 
@@ -81,9 +82,9 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             {
                 gp = new GeoPoint(rs.GetDouble("x"),rs.GetDouble("y"));
                 ddd = Geometrist.Distance(geoPoint, gp);
-                // A distance of 0 means no candidate yet; because of <=, a tie goes to the later
+                // No candidate yet while mygp is null; because of <=, a tie goes to the later
                 // record.
-                if (ddd <= dis || dis == 0)
+                if (ddd <= dis || mygp == null)
                 {
                     dis = ddd;
                     mygp = gp;
@@ -129,6 +130,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 this.uilbEnd.Text = $"终点{rs.GetString("fldm")} 附属物:{rs.GetString("fsw")}";
 
             }
+            ComsStatic.RecordsetDispose(rs);
            
 
         }
@@ -197,6 +199,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             }
             else
             {
+                ComsStatic.RecordsetDispose(rst);
                 ComsStatic.ShowErrorLog("管点连接操作失败！");
             }
             // Runs whether or not the update succeeded, so the preview is always discarded.

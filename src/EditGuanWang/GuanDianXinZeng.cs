@@ -66,7 +66,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                     return;
                 }
                 double _distance = 0;
-                double _distanceMin = 0;
+                double _distanceMin = double.MaxValue;
                 GeoLine _geoLine;
                 GeoLine _geoLineMin = new GeoLine();
                 rd.MoveFirst();
@@ -74,9 +74,9 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 {
                     _geoLine = (rd.GetGeometry()) as GeoLine;
                     _distance = Geometrist.Distance(_gePt, _geoLine);
-                    // A minimum of 0 means nothing chosen yet, so the first pipe always counts; on
+                    // The minimum starts above any distance, so the first pipe always counts; on
                     // equal distances the later record wins.
-                    if (_distance <= _distanceMin || _distanceMin == 0)
+                    if (_distance <= _distanceMin)
                     {
                         _distanceMin = _distance;
                         _geoLineMin = _geoLine;

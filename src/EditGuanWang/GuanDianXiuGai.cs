@@ -109,6 +109,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             if (null == rdg || rdg.RecordCount != 1)
             {
                 UIMessageTip.ShowError("管点信息错误", 1000);
+                ComsStatic.RecordsetDispose(rdg);
                 return false;
             }
             if (isDelete)
@@ -119,8 +120,11 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 if(rdXian.RecordCount > 0)
                 {
                     UIMessageTip.ShowError("当前管点在管线中用到，禁止删除", 2000);
+                    ComsStatic.RecordsetDispose(rdXian);
+                    ComsStatic.RecordsetDispose(rdg);
                     return false;
                 }
+                ComsStatic.RecordsetDispose(rdXian);
 
 
                 if (rdg.Delete())

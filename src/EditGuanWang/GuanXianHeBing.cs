@@ -67,15 +67,18 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             // Exactly one node must match; a missing or duplicated bsm stops the preview.
             if (rd.RecordCount != 1) {
                 Sunny.UI.UIMessageTip.ShowError("无法找到管线起始点号的管点信息");
+                ComsStatic.RecordsetDispose(rd);
                 return;
             }
             Point2D _qd= new Point2D(rd.GetDouble("x"), rd.GetDouble("y"));
+            ComsStatic.RecordsetDispose(rd);
 
             rdSelect.SeekID(tSelections[0][1]);
             _zddh_new = rdSelect.GetString("zddh");
             rd = ComsStatic.gsGuanDian.Query($" bsm = '{_zddh_new?.Replace("'", "''")}' ", CursorType.Static);
             if (rd.RecordCount != 1) {
                 Sunny.UI.UIMessageTip.ShowError("无法找到管线终点点号的管点信息");
+                ComsStatic.RecordsetDispose(rd);
                 return;
             }
             Point2D _zd = new Point2D(rd.GetDouble("x"), rd.GetDouble("y"));

@@ -40,12 +40,14 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 Sunny.UI.UIMessageTip.ShowError("仅可以选择一根管线进行操作");
                 return;
             }
+            ComsStatic.RecordsetDispose(rd);
             rd = _selection[0].ToRecordset();
             // A single geometry from another layer is refused and dropped, so a following Do
             // refuses too.
             if (rd.Dataset.Name != ComsStatic.gsGuanXian.Name)
             {
                 Sunny.UI.UIMessageTip.ShowError("仅可以选择供水管线图层！");
+                ComsStatic.RecordsetDispose(rd);
                 rd = null;
                 return;
             }
