@@ -11,7 +11,7 @@ using Action = SuperMap.UI.Action;
 namespace SeldaTec.MapBasic
 {
     /// <summary>
-    /// 主窗口：地图、按文件夹分组的工具菜单（每个条件面板与工具条一项），以及绘制区域、选择、清除三个地图按钮。
+    /// 主窗口：地图、按文件夹分组的工具菜单（每个条件面板与工具条一项），以及绘制区域、选择、清除、漫游四个地图按钮。
     /// </summary>
     public class MainForm : Form
     {
