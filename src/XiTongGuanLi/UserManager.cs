@@ -78,9 +78,9 @@ namespace SeldaTec.MapTools.Conditions.XiTongGuanLi
             }
 
 
-            string passs = ComsStatic.getMd5Hash(uitbPass.Text, "ww");
+            string pwd = ComsStatic.getMd5Hash(uitbPass.Text, "ww");
 
-            cmd = $@" INSERT INTO  usersys(uname,upassword,urole_id)VALUES('{uname}','{passs}',1) ";
+            cmd = $@" INSERT INTO  usersys(uname,upassword,urole_id)VALUES('{uname}','{pwd}',1) ";
 
             int result = new NpgsqlHelper().ExecuteNonQuery(cmd);
             if (result == 1)
