@@ -58,8 +58,7 @@ namespace SeldaTec.MapTools.Conditions.XiTongGuanLi
             _rdsmid = StringToInt(_rd.GetFieldValue("smid"));
             // A new record has an empty pzValue, so FromXML fails and the else branch fills in the
             // first entry of each list.
-            bool result = ts.FromXML(_rd.GetFieldValue("pzValue")?.ToString());
-            if (result)
+            if (ts.FromXML(_rd.GetFieldValue("pzValue")?.ToString()))
             {
                 uicbBold.Checked = ts.Bold;
                 uicbUnderline.Checked = ts.Underline;
