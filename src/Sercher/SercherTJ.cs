@@ -250,15 +250,15 @@ namespace SeldaTec.MapTools.Conditions.Sercher
 		/// </summary>
 		private void uibtnCaoZuoFu_Click(object sender, EventArgs e)
 		{
-			UIButton uIButton = sender as UIButton;
-			if (uIButton.Tag?.ToString() == "hasField")
+			UIButton button = sender as UIButton;
+			if (button.Tag?.ToString() == "hasField")
 			{
-				string text = (uicbxFields.SelectedItem as DoListItem).Key;
-				uitbSql.Text = $" {uitbSql.Text} {text} {uIButton.Text} ";
+				string key = (uicbxFields.SelectedItem as DoListItem).Key;
+				uitbSql.Text = $" {uitbSql.Text} {key} {button.Text} ";
 			}
 			else
 			{
-				uitbSql.Text = $" {uitbSql.Text} {uIButton.Text} ";
+				uitbSql.Text = $" {uitbSql.Text} {button.Text} ";
 			}
 		}
 
