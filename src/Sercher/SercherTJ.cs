@@ -146,8 +146,7 @@ namespace SeldaTec.MapTools.Conditions.Sercher
             {
                 rs = dv.Query(uitbSql.Text, CursorType.Static);
             }
-            DataTable dt = ComsStatic.RecordsetToDataTable(rs, true, null);
-            return dt;
+            return ComsStatic.RecordsetToDataTable(rs, true, null);
         }
         #endregion
         /// <summary>
@@ -195,7 +194,7 @@ namespace SeldaTec.MapTools.Conditions.Sercher
 		private void uicbxLayer_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			DoListItem doListItem = uicbxLayer.SelectedItem as DoListItem;
-			dv = (ComsStatic.Datasource.Datasets[doListItem.Key] as DatasetVector);
+			dv = ComsStatic.Datasource.Datasets[doListItem.Key] as DatasetVector;
 			if (dv == null)
 			{
 				UIMessageTip.ShowError("当前选择的图层没有匹配的数据源");
