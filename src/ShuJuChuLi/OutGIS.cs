@@ -95,17 +95,17 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                     // dataset with the same base name.
                     string dvName = ComsStatic.DatasourceMemory.Datasets.GetAvailableDatasetName("OutGIS_dvName");
                     DatasetVector dv = layer.Dataset as DatasetVector;
-                    var ccc = ComsStatic.DatasourceMemory.Datasets.Create(new DatasetVectorInfo { Name = dvName, Type = dv.Type });
+                    var clipped = ComsStatic.DatasourceMemory.Datasets.Create(new DatasetVectorInfo { Name = dvName, Type = dv.Type });
                     // Fields are copied before records are appended so the query results have
                     // matching columns to land in.
-                    ccc.AppendFields(dv, "SmUserID", "smuserid", ComsStatic.GetFieldInfos(dv));
+                    clipped.AppendFields(dv, "SmUserID", "smuserid", ComsStatic.GetFieldInfos(dv));
                     // Only features that intersect the tracked polygon are appended, so each
                     // export holds just the drawn area; geo must be non-null here, and the Do
                     // check above returns early when no tracked shape exists.
                     Recordset rs = dv.Query(geo, 0, CursorType.Dynamic);
-                    ccc.Append(rs);
+                    clipped.Append(rs);
                     rs.Dispose();
-                    setting.SourceData = ccc;
+                    setting.SourceData = clipped;
                     dataExport.ExportSettings.Add(setting);
                 }
             }
