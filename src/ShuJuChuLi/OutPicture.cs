@@ -101,9 +101,9 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
             }
             // The current view bounds are written at 96 DPI. The result flag drives the OK or
             // error tip, and a failed export keeps the panel open.
-            var o = MapControl.Map.OutputMapToFile(fileName, imageType, 96, MapControl.Map.ViewBounds, false);
-            ComsStatic.ShowUIMessageTipOKorError(o, "地图导出图片");
-            return o;
+            var exported = MapControl.Map.OutputMapToFile(fileName, imageType, 96, MapControl.Map.ViewBounds, false);
+            ComsStatic.ShowUIMessageTipOKorError(exported, "地图导出图片");
+            return exported;
         }
     }
 }
