@@ -72,8 +72,7 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                 }
                 else
                 {
-                    Geometry g = MapControl.Map.TrackingLayer.Get(index);
-                    geo = g as GeoRegion;
+                    geo = MapControl.Map.TrackingLayer.Get(index) as GeoRegion;
                 }
             }
 
