@@ -113,9 +113,9 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                 UIMessageTip.ShowError("请先加载普查数据", 1000);
                 return;
             }
-            // Despite its name, true here means every drawing field is mapped. The loop stops at
+            // True means every drawing field is mapped. The loop stops at
             // the first unmapped field, so only that one is reported.
-            bool isError = true;
+            bool allMapped = true;
             foreach (Control c in panel2.Controls)
             {
                 UIComboBox cb = c as UIComboBox;
@@ -124,11 +124,11 @@ namespace SeldaTec.MapTools.Conditions.ShuJuChuLi
                 if (cb.SelectedItem.ToString() == "非检查项")
                 {
                     UIMessageTip.ShowWarning(cb.Name + "，该项为成图必须字段，请选择对应的普查字段", 4000);
-                    isError = false;
+                    allMapped = false;
                     break;
                 }
             }
-            if (isError)
+            if (allMapped)
                 UIMessageTip.ShowOk("成图必须字段检查通过", 2000);
 
         }
