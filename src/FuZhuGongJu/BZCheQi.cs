@@ -51,8 +51,8 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 geoLine.Style = ComsStatic.geoStyle_Brown_05mm;
                 // Only one rubber-band line is kept: the previous one under this tag is removed
                 // before the new one is added.
-                int ImageIndex = MapControl.Map.TrackingLayer.IndexOf("MapControl_MouseMove");
-                if (ImageIndex > -1) MapControl.Map.TrackingLayer.Remove(ImageIndex);
+                int index = MapControl.Map.TrackingLayer.IndexOf("MapControl_MouseMove");
+                if (index > -1) MapControl.Map.TrackingLayer.Remove(index);
                 MapControl.Map.TrackingLayer.Add(geoLine, "MapControl_MouseMove");
                 MapControl.Map.RefreshTrackingLayer();
             }
