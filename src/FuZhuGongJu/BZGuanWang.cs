@@ -74,7 +74,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 return;
             }
 
-            var t = new TextPart();
+            var textPart = new TextPart();
             var geoText = new GeoText();
 
             geoText.TextStyle = ComsStatic.BiaoZhuFengGe();
@@ -86,7 +86,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             var sb = new StringBuilder();
             while (!recordset.IsEOF)
             {
-                t.AnchorPoint = recordset.GetGeometry().InnerPoint;
+                textPart.AnchorPoint = recordset.GetGeometry().InnerPoint;
                 // The static config cursor is rewound for every record so each record gets the
                 // full field list.
                 config.MoveFirst();
@@ -103,8 +103,8 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                     config.MoveNext();
                 }
 
-                t.Text = sb.ToString();
-                geoText.AddPart(t);
+                textPart.Text = sb.ToString();
+                geoText.AddPart(textPart);
 
                 recordset.MoveNext();
             }

@@ -97,12 +97,12 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             }
             else if (e.Button == System.Windows.Forms.MouseButtons.Left && m_StartPoint != Point2D.Empty && m_EndPoint != Point2D.Empty)
             {
-                var t = new TextPart();
-                t.AnchorPoint = m_EndPoint;
+                var textPart = new TextPart();
+                textPart.AnchorPoint = m_EndPoint;
                 // The depth is read at placement time from the held recordset. For example, ms 1.5
                 // gives "埋深:1.5米".
-                t.Text = "埋深:" + _recordset.GetDouble("ms").ToString() + "米";
-                var geoText = new GeoText(t, ComsStatic.BiaoZhuFengGe());
+                textPart.Text = "埋深:" + _recordset.GetDouble("ms").ToString() + "米";
+                var geoText = new GeoText(textPart, ComsStatic.BiaoZhuFengGe());
 
                 MapControl.Map.TrackingLayer.Add(geoText, "geoText");
 

@@ -133,10 +133,10 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             {
                 // The second click needs an end point, which exists only after the mouse has moved
                 // since the first click. A click without movement does nothing.
-                var t = new TextPart();
-                t.AnchorPoint = m_EndPoint;
-                t.Text = sb.ToString();
-                var geoText = new GeoText(t, ComsStatic.BiaoZhuFengGe());
+                var textPart = new TextPart();
+                textPart.AnchorPoint = m_EndPoint;
+                textPart.Text = sb.ToString();
+                var geoText = new GeoText(textPart, ComsStatic.BiaoZhuFengGe());
 
                 MapControl.Map.TrackingLayer.Add(geoText, "geoText");
 

@@ -57,12 +57,12 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 geoLine.Style = ComsStatic.geoStyle_Brown_05mm;
                 MapControl.Map.TrackingLayer.Add(geoLine, "geoLine");
 
-                var t = new TextPart();
+                var textPart = new TextPart();
 
-                t.AnchorPoint = geoLine.InnerPoint;
+                textPart.AnchorPoint = geoLine.InnerPoint;
                 // Math.Round rounds midpoints to even, so a length of 12.5 shows "12M" and 13.5
                 // shows "14M".
-                t.Text = string.Format("{0}M", Math.Round(geoLine.Length));
+                textPart.Text = string.Format("{0}M", Math.Round(geoLine.Length));
 
                 // Both directions of a line give the same angle, so the text is never upside down.
                 // For example, azimuth 30 gives 60, and azimuth 210 gives 270 - 210 = 60.
@@ -73,7 +73,7 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                     angle = 270 - e.Azimuth;
 
 
-                var geoText = new GeoText(t,ComsStatic.BiaoZhuFengGe());
+                var geoText = new GeoText(textPart,ComsStatic.BiaoZhuFengGe());
                 geoText.Rotate(geoLine.InnerPoint, angle);
 
                 MapControl.Map.TrackingLayer.Add(geoText, "geoText");

@@ -45,13 +45,13 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
         {
             if (m_StartPoint != Point2D.Empty && m_EndPoint != Point2D.Empty)
             {
-                var t = new TextPart();
-                t.AnchorPoint = m_EndPoint;
+                var textPart = new TextPart();
+                textPart.AnchorPoint = m_EndPoint;
 
                 // The text shows the start point, rounded to two decimals, for example 512345.678
                 // becomes 512345.68, and is anchored at the end point.
-                t.Text = string.Format("X:{0}\r\nY:{1}", Math.Round(m_StartPoint.X, 2), Math.Round(m_StartPoint.Y, 2));
-                var geoText = new GeoText(t, ComsStatic.BiaoZhuFengGe());
+                textPart.Text = string.Format("X:{0}\r\nY:{1}", Math.Round(m_StartPoint.X, 2), Math.Round(m_StartPoint.Y, 2));
+                var geoText = new GeoText(textPart, ComsStatic.BiaoZhuFengGe());
 
                 MapControl.Map.TrackingLayer.Add(geoText, "geoText");
                 // The label's bounds give a third vertex at its bottom-right corner, so the leader
