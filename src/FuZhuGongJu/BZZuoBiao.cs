@@ -56,10 +56,10 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
                 MapControl.Map.TrackingLayer.Add(geoText, "geoText");
                 // The label's bounds give a third vertex at its bottom-right corner, so the leader
                 // bends at the end point and runs on beneath the text.
-                var endPoint = new Point2D(geoText.Bounds.Right, geoText.Bounds.Bottom);
+                var labelCorner = new Point2D(geoText.Bounds.Right, geoText.Bounds.Bottom);
 
                 GeoLine geoLine = new GeoLine();
-                geoLine.AddPart(new Point2Ds { m_StartPoint, m_EndPoint,endPoint });
+                geoLine.AddPart(new Point2Ds { m_StartPoint, m_EndPoint,labelCorner });
                 geoLine.Style = ComsStatic.geoStyle_Brown_05mm;
                 MapControl.Map.TrackingLayer.Add(geoLine, "geoLine");
 
