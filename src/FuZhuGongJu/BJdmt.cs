@@ -58,17 +58,17 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             SuperMap.Data.DatasetVector datasetVector = ComsStatic.Datasource.Datasets[((DoListItem)uicbx.SelectedItem).Key] as SuperMap.Data.DatasetVector;
             string queryStr = "";
             if (!String.IsNullOrEmpty(uitbkey.Text)) queryStr = String.Format("tz like '%{0}%' OR  fsw like '%{0}%' OR xh like '%{0}%' OR dzms  like '%{0}%'", uitbkey.Text.Replace("'", "''"));
-            SuperMap.Data.Recordset temrs = datasetVector.Query(queryStr, SuperMap.Data.CursorType.Static);
-            temrs.MoveFirst();
+            SuperMap.Data.Recordset recordset = datasetVector.Query(queryStr, SuperMap.Data.CursorType.Static);
+            recordset.MoveFirst();
             uilb.Items.Clear();
-            while (!temrs.IsEOF)
+            while (!recordset.IsEOF)
             {
-                var itemStr = String.Format("{0} {1} {2} {3}", temrs.GetFieldValue("smid"), temrs.GetFieldValue("fsw"),
-                    temrs.GetFieldValue("xh"), temrs.GetFieldValue("dzms"));//数据显示字符串
-                uilb.Items.Add(new DoListItem(temrs.GetFieldValue("bsm").ToString(), itemStr));
-                temrs.MoveNext();
+                var itemStr = String.Format("{0} {1} {2} {3}", recordset.GetFieldValue("smid"), recordset.GetFieldValue("fsw"),
+                    recordset.GetFieldValue("xh"), recordset.GetFieldValue("dzms"));//数据显示字符串
+                uilb.Items.Add(new DoListItem(recordset.GetFieldValue("bsm").ToString(), itemStr));
+                recordset.MoveNext();
             }
-            ComsStatic.RecordsetDispose(temrs);
+            ComsStatic.RecordsetDispose(recordset);
         }
 
         //组合图集中显示图片
@@ -81,9 +81,9 @@ namespace SeldaTec.MapTools.Conditions.FuZhuGongJu
             LoadPicture(picbox3, "-03.jpg");
             LoadPicture(picbox4, "-04.jpg");
 
-            void LoadPicture(PictureBox pb, string urlPb)
+            void LoadPicture(PictureBox pb, string fileSuffix)
             {
-                var url = imgUrl + urlPb;
+                var url = imgUrl + fileSuffix;
                 System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
                 //设置5秒的等待时间
                 request.Timeout = 5000;
