@@ -59,7 +59,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             {
                 GeoPoint _gePt = new GeoPoint(_pt2d);
                 // Pipes within 3 map units of the click are candidates for the split.
-                Recordset rd = ComsStatic.gsGuanXian.Query(_gePt, (double)3, CursorType.Static);
+                Recordset rd = ComsStatic.gsGuanXian.Query(_gePt, 3, CursorType.Static);
                 if (rd.RecordCount == 0)
                 {
                     Sunny.UI.UIMessageTip.ShowError("当前鼠标双击点附近没有找到管线信息");
@@ -191,7 +191,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                     rdGXQ.SetFieldValue("objectid", _id);
                     rdGXQ.SetFieldValue("fldm", ComsStatic.dvGXCaption);
                     rdGXQ.SetFieldValue("bsm", ComsStatic.dvGXDatasetName + _id.ToString());
-                    rdGXQ.SetFieldValue("cd", ComsStatic.StringToDouble((object)_geoLQ.Length, 2));
+                    rdGXQ.SetFieldValue("cd", ComsStatic.StringToDouble(_geoLQ.Length, 2));
                     rdGXQ.SetFieldValue("shape_length", _geoLQ.Length);
                     rdGXQ.SetFieldValue("cqbh", "管点新增且打断管线-新增起始管线");
 
@@ -219,7 +219,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                     rdGXZ.SetFieldValue("objectid", _id);
                     rdGXZ.SetFieldValue("fldm", ComsStatic.dvGXCaption);
                     rdGXZ.SetFieldValue("bsm", ComsStatic.dvGXDatasetName + _id.ToString());
-                    rdGXZ.SetFieldValue("cd", ComsStatic.StringToDouble((object)_geoLZ.Length, 2));
+                    rdGXZ.SetFieldValue("cd", ComsStatic.StringToDouble(_geoLZ.Length, 2));
                     rdGXZ.SetFieldValue("shape_length", _geoLZ.Length);
                     rdGXZ.SetFieldValue("cqbh", "管点新增且打断管线-新增结束管线");
                     if (rdGXZ.Update()) Commons.LogHelper.Info($"管点新增且打断管线-新增结束管线成功 {ComsStatic.dvGXDatasetName + _id.ToString()}。");

@@ -117,7 +117,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 rd.SetFieldValue("qsdh", _qsdh_new);
                 rd.SetFieldValue("zddh", _zddh_new);
                 rd.SetFieldValue("lrrq", DateTime.Now.ToLocalTime());
-                rd.SetFieldValue("cd", ComsStatic.StringToDouble((object)_geoLine.Length, 2));
+                rd.SetFieldValue("cd", ComsStatic.StringToDouble(_geoLine.Length, 2));
                 rd.SetFieldValue("shape_length", _geoLine.Length);
                 // The new objectid is the current maximum plus one, e.g. 120 gives 121 and bsm
                 // becomes the dataset name followed by 121.
