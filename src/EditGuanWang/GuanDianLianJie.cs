@@ -24,7 +24,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
         private string _zddh = "未确认";
 
         private GeoLine _geoLine=null;
-        private Point2Ds _goeLinePoints = new Point2Ds();
+        private Point2Ds _geoLinePoints = new Point2Ds();
 
 
 
@@ -72,8 +72,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 return;
             }
 
-            double dis = 0;
-            double ddd = 0;
+            double minDistance = 0;
+            double distance = 0;
             int myID = 0;
             GeoPoint mygp=null;
             GeoPoint gp;
@@ -81,12 +81,12 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             while (!rs.IsEOF)
             {
                 gp = new GeoPoint(rs.GetDouble("x"),rs.GetDouble("y"));
-                ddd = Geometrist.Distance(geoPoint, gp);
+                distance = Geometrist.Distance(geoPoint, gp);
                 // No candidate yet while mygp is null; because of <=, a tie goes to the later
                 // record.
-                if (ddd <= dis || mygp == null)
+                if (distance <= minDistance || mygp == null)
                 {
-                    dis = ddd;
+                    minDistance = distance;
                     mygp = gp;
                     myID = rs.GetID();
                 }
@@ -104,18 +104,18 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             // A new pick outdates the previewed line, so Do waits for the next preview.
             _geoLine = null;
             //记录两个点位 
-            if(_goeLinePoints.Count == 2) _goeLinePoints.Remove(1);
+            if(_geoLinePoints.Count == 2) _geoLinePoints.Remove(1);
             // With two points held, index 1 was just removed, so another double-click replaces the
             // end node and keeps the start.
-            _goeLinePoints.Add(new Point2D(mygp.X,mygp.Y));
-            if (_goeLinePoints.Count == 1)
+            _geoLinePoints.Add(new Point2D(mygp.X,mygp.Y));
+            if (_geoLinePoints.Count == 1)
             {
                 this._qsdh=bsm;
                 this.MapControl.Map.TrackingLayer.Add(mygp, "GuanDianLianJie_Start");
                 this.MapControl.Map.RefreshTrackingLayer();
                 this.uilbStart.Text=$"起点{rs.GetString("fldm")} 附属物:{rs.GetString("fsw")}";
             }
-            if (_goeLinePoints.Count == 2)
+            if (_geoLinePoints.Count == 2)
             {
                 this._zddh = bsm;
 
@@ -138,15 +138,15 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
         //预览线
         private void uibtnLianjie_Click(object sender, EventArgs e)
         {
-            if (_goeLinePoints.Count!=2)
+            if (_geoLinePoints.Count!=2)
             {
                 UIMessageTip.ShowError("必须在界面上标记需要连接的2个管点！");
                 return;
             }
-            _geoLine = new GeoLine(_goeLinePoints);//预览线
+            _geoLine = new GeoLine(_geoLinePoints);//预览线
             // The points are dropped once the line is built, so a second preview needs both nodes
             // picked again.
-            _goeLinePoints.Clear();
+            _geoLinePoints.Clear();
             _geoLine.Style = ComsStatic.geoStyle_Red_1mm_OpaqueRate;
             // Clearing drops the start and end markers so the preview line sits at index 0.
             MapControl.Map.TrackingLayer.Clear();
@@ -208,7 +208,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
 
             //清空
             _geoLine = null;
-            _goeLinePoints.Clear();
+            _geoLinePoints.Clear();
             uilbStart.Text = "起点信息:";
             uilbEnd.Text = "终点信息:";
             // Null on save, false when validation stops it.
@@ -222,7 +222,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
 
             //清空
             _geoLine = null;
-            _goeLinePoints.Clear();
+            _geoLinePoints.Clear();
             uilbStart.Text = "起点信息:";
             uilbEnd.Text = "终点信息:";
         }
