@@ -47,10 +47,10 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
         {
             //鼠标选择点
             Point2D pt = this.MapControl.Map.PixelToMap(new System.Drawing.Point(e.X, e.Y));
-            GeoPoint sellPt = new GeoPoint(pt);
+            GeoPoint clickPoint = new GeoPoint(pt);
 
             //查询最近的一个管点
-            Recordset recordset = ComsStatic.gsGuanDian.Query(sellPt, 10, CursorType.Static);
+            Recordset recordset = ComsStatic.gsGuanDian.Query(clickPoint, 10, CursorType.Static);
             if (recordset.RecordCount < 1)
             {
                 UIMessageTip.ShowError("当前鼠标双击点附近没有找到管线节点", 1000);
@@ -60,25 +60,25 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
 
             double dbMinDistance = 0, tempDistance = 0;
             GeoPoint point = null, tempPoint = null;
-            int i = 0;
+            int nearestID = 0;
             recordset.MoveFirst();
             while (!recordset.IsEOF)
             {
                 tempPoint = new GeoPoint(recordset.GetDouble("x"), recordset.GetDouble("y"));
-                tempDistance = Geometrist.Distance(sellPt, tempPoint);
+                tempDistance = Geometrist.Distance(clickPoint, tempPoint);
                 // A null point marks "nothing picked yet", so the first record always wins.
                 // With equal distances the last record read is kept.
                 if (tempDistance <= dbMinDistance || point == null)
                 {
                     dbMinDistance = tempDistance;
                     point = tempPoint;
-                    i = recordset.GetID();
+                    nearestID = recordset.GetID();
                 }
                 recordset.MoveNext();
             }
             // Return to the nearest record so bsm and fldm are read from that node and not from
             // the last row scanned.
-            recordset.SeekID(i);
+            recordset.SeekID(nearestID);
 
             string bsm;
             bsm = recordset.GetString("bsm");
@@ -140,7 +140,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             EditHistory editHistory = new EditHistory();
             try
             {
-                Recordset xinNode = null;
+                Recordset farNode = null;
                 //以原节点为起始点
                 if (rdJSLKqsdh.RecordCount > 0)
                 {
@@ -150,15 +150,15 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                         // Look up the far-end node by bsm to rebuild this pipe from the new node
                         // to it. A pipe whose far end matches zero or several nodes is skipped and
                         // keeps its old qsdh and geometry.
-                        xinNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKqsdh.GetString("zddh"))}' ", CursorType.Static);
-                        if (xinNode.RecordCount != 1)
+                        farNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKqsdh.GetString("zddh"))}' ", CursorType.Static);
+                        if (farNode.RecordCount != 1)
                         {
                             rdJSLKqsdh.MoveNext();
                             continue;
                         }
 
                         //重新制作管线图形
-                        Point2D endPoint = new Point2D(xinNode.GetDouble("X"), xinNode.GetDouble("Y"));
+                        Point2D endPoint = new Point2D(farNode.GetDouble("X"), farNode.GetDouble("Y"));
 
                         GeoLine geoLine = new GeoLine(new Point2Ds() { newPoint, endPoint });
 
@@ -199,15 +199,15 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                         // Here the original node is the pipe's end node, so the far end is the
                         // start node qsdh, and the rebuilt line runs from that node to the new
                         // node.
-                        xinNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKzddh.GetString("qsdh"))}' ", CursorType.Static);
-                        if (xinNode.RecordCount != 1)
+                        farNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKzddh.GetString("qsdh"))}' ", CursorType.Static);
+                        if (farNode.RecordCount != 1)
                         {
                             rdJSLKzddh.MoveNext();
                             continue;
                         }
 
                         //重新制作管线图形
-                        Point2D startPoint = new Point2D(xinNode.GetDouble("X"), xinNode.GetDouble("Y"));
+                        Point2D startPoint = new Point2D(farNode.GetDouble("X"), farNode.GetDouble("Y"));
 
                         // Keep the start-to-end direction of the pipe so that qsdh still names the
                         // first vertex and zddh the last.
@@ -280,7 +280,7 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 return;
             }
 
-            Recordset xinNode = null;
+            Recordset farNode = null;
             if (rdJSLKqsdh.RecordCount > 0)
             {
                 rdJSLKqsdh.MoveFirst();
@@ -288,15 +288,15 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 {
                     // The preview uses the same skip rule as Do, so the red lines shown are
                     // exactly the pipes Do will change.
-                    xinNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKqsdh.GetString("zddh"))}' ", CursorType.Static);
-                    if (xinNode.RecordCount != 1)
+                    farNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKqsdh.GetString("zddh"))}' ", CursorType.Static);
+                    if (farNode.RecordCount != 1)
                     {
                         rdJSLKqsdh.MoveNext();
                         continue;
                     }
 
                     //重新制作管线图形
-                    Point2D endPoint = new Point2D(xinNode.GetDouble("X"), xinNode.GetDouble("Y"));
+                    Point2D endPoint = new Point2D(farNode.GetDouble("X"), farNode.GetDouble("Y"));
 
                     GeoLine geoLine = new GeoLine(new Point2Ds() { newPoint, endPoint });
                     // These lines all share the tag "newLine", so the TrackingLayerRemove call
@@ -312,15 +312,15 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                 rdJSLKzddh.MoveFirst();
                 while (!rdJSLKzddh.IsEOF)
                 {
-                    xinNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKzddh.GetString("qsdh"))}' ", CursorType.Static);
-                    if (xinNode.RecordCount != 1)
+                    farNode = ComsStatic.gsGuanDian.Query($" bsm='{EscapeSql(rdJSLKzddh.GetString("qsdh"))}' ", CursorType.Static);
+                    if (farNode.RecordCount != 1)
                     {
                         rdJSLKzddh.MoveNext();
                         continue;
                     }
 
                     //重新制作管线图形
-                    Point2D startPoint = new Point2D(xinNode.GetDouble("X"), xinNode.GetDouble("Y"));
+                    Point2D startPoint = new Point2D(farNode.GetDouble("X"), farNode.GetDouble("Y"));
 
                     GeoLine geoLine = new GeoLine(new Point2Ds() { startPoint, newPoint });
                     geoLine.Style = ComsStatic.geoStyle_Red_1mm_OpaqueRate;
