@@ -169,8 +169,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
 
                         rdJSLKqsdh.Edit();
                         rdJSLKqsdh.SetFieldValue("qsdh", xinBSM);
-                        // cd stores the length rounded to 2 decimals, for example 12.3456 becomes
-                        // 12.35. shape_length keeps the full value.
+                        // cd gets the same length as shape_length; 2 is only the value
+                        // StringToDouble falls back to when it cannot parse.
                         rdJSLKqsdh.SetFieldValue("cd", ComsStatic.StringToDouble(geoLine.Length, 2));
                         rdJSLKqsdh.SetFieldValue("shape_length", geoLine.Length);
                         rdJSLKqsdh.SetGeometry(geoLine);
