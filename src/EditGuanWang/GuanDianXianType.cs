@@ -99,8 +99,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
             }
             // Converts the click from screen pixels to map coordinates so the new node lands where
             // the user double-clicked.
-            Point2D clickPoint2dBylocPoint = this.MapControl.Map.PixelToMap(new Point(e.X, e.Y));
-            newGeoPoint = new GeoPoint(clickPoint2dBylocPoint);
+            Point2D clickPoint = this.MapControl.Map.PixelToMap(new Point(e.X, e.Y));
+            newGeoPoint = new GeoPoint(clickPoint);
             newGeoPoint.Style = geoStyle_Red_Mark5mm;
             // Clearing the tracking layer keeps only one candidate marker. It also drops any
             // earlier preview lines, which were drawn against the old point.
@@ -182,8 +182,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                             rdJSLKqsdh.MoveNext();
                             continue;
                         }
-                        var oldPoint = new Point2D(_rd.GetDouble("x"), _rd.GetDouble("y"));
-                        var line = new GeoLine(new Point2Ds(new Point2D[] { newGeoPoint.InnerPoint, oldPoint }));
+                        var farPoint = new Point2D(_rd.GetDouble("x"), _rd.GetDouble("y"));
+                        var line = new GeoLine(new Point2Ds(new Point2D[] { newGeoPoint.InnerPoint, farPoint }));
 
                         // Each pipe is logged in the history before it is edited, so a failure on
                         // a later pipe also rolls back the earlier ones.
@@ -224,8 +224,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                             rdJSLKzddh.MoveNext();
                             continue;
                         }
-                        var oldPoint = new Point2D(_rd.GetDouble("x"), _rd.GetDouble("y"));
-                        var line = new GeoLine(new Point2Ds(new Point2D[] { oldPoint, newGeoPoint.InnerPoint }));
+                        var farPoint = new Point2D(_rd.GetDouble("x"), _rd.GetDouble("y"));
+                        var line = new GeoLine(new Point2Ds(new Point2D[] { farPoint, newGeoPoint.InnerPoint }));
 
                         _oHistory.Add(EditType.Modify, rdJSLKzddh, false);
                         rdJSLKzddh.Edit();
@@ -327,8 +327,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                         rdJSLKqsdh.MoveNext();
                         continue;
                     }
-                    var oldPoint = new Point2D(_rd.GetDouble("X"), _rd.GetDouble("Y"));
-                    var line = new GeoLine(new Point2Ds(new Point2D[] { newGeoPoint.InnerPoint, oldPoint }));
+                    var farPoint = new Point2D(_rd.GetDouble("X"), _rd.GetDouble("Y"));
+                    var line = new GeoLine(new Point2Ds(new Point2D[] { newGeoPoint.InnerPoint, farPoint }));
                     line.Style = geoStyle_Red_1mm_OpaqueRate;
                     this.MapControl.Map.TrackingLayer.Add(line, "newLine");
                     rdJSLKqsdh.MoveNext();
@@ -346,8 +346,8 @@ namespace SeldaTec.MapTools.Conditions.EditGuanWang
                         rdJSLKzddh.MoveNext();
                         continue;
                     }
-                    var oldPoint = new Point2D(_rd.GetDouble("X"), _rd.GetDouble("Y"));
-                    var line = new GeoLine(new Point2Ds(new Point2D[] { oldPoint, newGeoPoint.InnerPoint }));
+                    var farPoint = new Point2D(_rd.GetDouble("X"), _rd.GetDouble("Y"));
+                    var line = new GeoLine(new Point2Ds(new Point2D[] { farPoint, newGeoPoint.InnerPoint }));
                     line.Style = geoStyle_Red_1mm_OpaqueRate;
                     this.MapControl.Map.TrackingLayer.Add(line, "newLine");
                     rdJSLKzddh.MoveNext();
