@@ -71,9 +71,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             // A zero point means "no earlier crossing yet". The first row therefore gets distance
             // 0, and a crossing whose X or Y is exactly 0 is treated the same way.
             Point2D preIntersectPoint = new Point2D(0, 0);
-            double toZero = 0;
-            double mingao1, mingao2;
-            double width = 0, dmgc1, dmgc2;
+            double jl = 0;
+            double ms1, ms2;
+            double gxms = 0, dmgc1, dmgc2;
             double dmgc, gxgc;
 
             m_Guanxian.MoveFirst();
@@ -96,17 +96,17 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                         pts.Add(ptIntersect);
                         pts.Add(preIntersectPoint);
                         GeoLine gLine = new GeoLine(pts);
-                        toZero = Math.Round(gLine.Length, 2);
+                        jl = Math.Round(gLine.Length, 2);
                     }
                     preIntersectPoint = ptIntersect;
 
 
                     //管线交点处的高程
-                    double.TryParse(dtGuandian.Rows[0]["ms"].ToString(), out mingao1);
-                    double.TryParse(dtGuandian.Rows[1]["ms"].ToString(), out mingao2);
+                    double.TryParse(dtGuandian.Rows[0]["ms"].ToString(), out ms1);
+                    double.TryParse(dtGuandian.Rows[1]["ms"].ToString(), out ms2);
                     // The depth at the crossing comes from the two end depths, weighted by the
                     // crossing's position between pt1 and pt2.
-                    width = ComsStatic.getPointHeight(pt1, mingao1, pt2, mingao2, ptIntersect);
+                    gxms = ComsStatic.getPointHeight(pt1, ms1, pt2, ms2, ptIntersect);
 
                     //地面交点处的高程
                     double.TryParse(dtGuandian.Rows[0]["dmgc"].ToString(), out dmgc1);
@@ -114,14 +114,14 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                     dmgc = ComsStatic.getPointHeight(pt1, dmgc1, pt2, dmgc2, ptIntersect);
                     // Pipe elevation is ground elevation minus depth. For example, ground 12.50
                     // with depth 1.80 gives 10.70.
-                    gxgc = dmgc - width;
+                    gxgc = dmgc - gxms;
 
 
                     dr["dmgc"] = dmgc; //地面高程
                     dr["gxgc"] = gxgc;  //管线高程
-                    dr["gxms"] = width;
+                    dr["gxms"] = gxms;
                     dr["gxgj"] = m_Guanxian.GetFieldValue("gj");
-                    dr["jl"] = toZero;
+                    dr["jl"] = jl;
                     dr["gxSMID"] = m_Guanxian.GetFieldValue("smid");
 
                     dtDuanMian.Rows.Add(dr);
