@@ -41,12 +41,10 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
         private void AnalystResultForm_Load(object sender, EventArgs e)
         {
-            int panelHeight = 800;
-            int panelWidth = 600;
+            int panelWidth = 800;
+            int panelHeight = 600;
 
-            // The bitmap is 800 px wide and 600 px tall: panelHeight is used as the horizontal
-            // extent and panelWidth as the vertical one throughout.
-            Bitmap bitmap = new Bitmap(panelHeight, panelWidth);
+            Bitmap bitmap = new Bitmap(panelWidth, panelHeight);
 
             Graphics graph = Graphics.FromImage(bitmap);
             graph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -62,11 +60,11 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             Font fontTitle = new Font("Arial", 16, FontStyle.Bold);
 
             //标题
-            graph.DrawString(this.uitxtTitle.Text, fontTitle, brush, new PointF(panelHeight / 3, 10));
+            graph.DrawString(this.uitxtTitle.Text, fontTitle, brush, new PointF(panelWidth / 3, 10));
             //外边框
-            graph.DrawRectangle(pen1, 0, 50, panelHeight - 2, panelWidth - 52);
+            graph.DrawRectangle(pen1, 0, 50, panelWidth - 2, panelHeight - 52);
             //分隔线
-            graph.DrawLine(pen1, 100, 50, 100, panelWidth);
+            graph.DrawLine(pen1, 100, 50, 100, panelHeight);
 
             // Tick marks are 75 px apart from y 50. Only ticks 1 to 5 are drawn, but the scale
             // spans all six intervals.
@@ -174,11 +172,11 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 {
                     // The five data bands run upward from the bottom edge, 20 px each, so band i
                     // sits at y 600 - 20i. The text sits 5 px below each line.
-                    graph.DrawLine(pen1, 0, panelWidth - (i * biaoCanShu_left), panelHeight, panelWidth - (i * biaoCanShu_left));
+                    graph.DrawLine(pen1, 0, panelHeight - (i * biaoCanShu_left), panelWidth, panelHeight - (i * biaoCanShu_left));
                     //获取字段名
                     PouMainGetDmgcGdgcVar(i, ref gdgcdmgc);
 
-                    float y = panelWidth - (i * biaoCanShu_left) + 5;
+                    float y = panelHeight - (i * biaoCanShu_left) + 5;
 
                     graph.DrawString(gdgcdmgc.tbTitle, font, brush, 20, y);
                     for (int j = 0; j < m_dt.Rows.Count; j++)
@@ -349,10 +347,10 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
                 for (int i = 1; i <= 5; i++)
                 {
-                    graph.DrawLine(pen1, 0, panelWidth - (i * biaoCanShu_left), panelHeight, panelWidth - (i * biaoCanShu_left));
+                    graph.DrawLine(pen1, 0, panelHeight - (i * biaoCanShu_left), panelWidth, panelHeight - (i * biaoCanShu_left));
                     DuanMianGetDmgcGdgcVar(i, ref dmgdgxgc);
 
-                    float y = panelWidth - (i * biaoCanShu_left) + 5;
+                    float y = panelHeight - (i * biaoCanShu_left) + 5;
 
                     graph.DrawString(dmgdgxgc.tbTitle, font, brush, 20, y);
 
@@ -419,7 +417,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
             //比例尺
             string bilichi = string.Format("水平比例尺 1:{0}   垂直比例尺 1:{1} ", Math.Round(heng, 0), Math.Round(zong, 0));
-            graph.DrawString(bilichi, font, brush, panelHeight / 3, 60); //字符串，字体，画刷，坐标
+            graph.DrawString(bilichi, font, brush, panelWidth / 3, 60); //字符串，字体，画刷，坐标
 
 
             pictureBox.Image = bitmap;
