@@ -105,8 +105,8 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 return false;
             }
 
-            double[] d = getJingJu();
-            if (d.Length != 2)
+            double[] jingju = getJingJu();
+            if (jingju.Length != 2)
             {
                 UIMessageTip.ShowError("未进行净距配置");
                 return false;
@@ -151,9 +151,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
 
 
-            // smid lets the result form tell the selected pipe apart from its neighbours; d holds
-            // horizontal then vertical clearance.
-            PengZhuangAnalystResult form = new PengZhuangAnalystResult(dt, banjing, analystType, smid, d);
+            // smid lets the result form tell the selected pipe apart from its neighbours; jingju
+            // holds horizontal then vertical clearance.
+            PengZhuangAnalystResult form = new PengZhuangAnalystResult(dt, banjing, analystType, smid, jingju);
 
             // The dialog is shown through Invoke so it opens on this panel's UI thread.
             Invoke(new MethodInvoker(() =>

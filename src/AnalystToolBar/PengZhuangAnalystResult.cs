@@ -129,11 +129,10 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 zq = double.Parse(dr["zdgc"].ToString());
                 double _gj2 = double.Parse(dr["gj"].ToString()) * 0.001;
                 GeoLine line2 = new GeoLine(new Point2Ds(new Point2D[] { p2, q2 }));
-                // IsDisjointed returns true when the lines do not meet, so isCross is true for
-                // pipes that do not cross.
-                Boolean isCross = Geometrist.IsDisjointed(line, line2);
+                // IsDisjointed returns true when the lines do not meet.
+                Boolean isDisjointed = Geometrist.IsDisjointed(line, line2);
 
-                if (isCross)
+                if (isDisjointed)
                 {
                     spjj = Geometrist.Distance(line2, line);
                     // Clearance is measured wall to wall: a centre distance of 1.00 with diameters
@@ -321,9 +320,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
         /// Maps a short analysis type to the window title that Load also searches to choose hidden
         /// columns.
         /// </summary>
-        internal static string Lan(string vaaaa)
+        internal static string Lan(string fenxileixing)
         {
-            switch (vaaaa)
+            switch (fenxileixing)
             {
                 case "碰撞":
                     return "碰撞分析（包括水平和垂直净距）";
