@@ -20,7 +20,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
         /// <summary>
         /// Holds the objectid of the last double-clicked pipe; 0 means none has been picked yet.
         /// </summary>
-        int objectidJSLK = 0;//用来保存管线的id
+        int objectidBaoGuan = 0;//用来保存管线的id
         DatasetVector dv = null;//临时网络数据集
 
         public GuanFa()
@@ -129,7 +129,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
             // A value of 0 here reads as "no pipe selected" in the analysis click, so the analysis
             // stays blocked until a pipe with a nonzero objectid is double-clicked.
-            objectidJSLK = rs.GetFieldValue("objectid").StringToInt();
+            objectidBaoGuan = rs.GetFieldValue("objectid").StringToInt();
 
             ComsStatic.RecordsetDispose(rs);
         }
@@ -145,7 +145,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            if (objectidJSLK == 0)
+            if (objectidBaoGuan == 0)
             {
                 Sunny.UI.UIMessageTip.ShowError("请选择爆管的管线");
                 return;
@@ -167,12 +167,12 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             pAnalyst.AnalystSetting = analystSetting;
 
             //加载分析环境
-            bool ok = pAnalyst.Load();
+            pAnalyst.Load();
 
             //查找网络上各个设施站点
-            DatasetVector dv1 = dv.ChildDataset;
+            DatasetVector dvNode = dv.ChildDataset;
             // Only nodes whose FLDM is 供水阀门 are offered to the analysis as facilities.
-            Recordset rs = dv1.Query(" FLDM='供水阀门' ", CursorType.Dynamic);
+            Recordset rs = dvNode.Query(" FLDM='供水阀门' ", CursorType.Dynamic);
 
             if (rs.RecordCount == 0)
             {
@@ -192,7 +192,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
 
             // The edge ID passed here is the pipe's "objectid" field value, matching EdgeIDField
             // set above, not the recordset's internal ID found by the nearest-pipe loop.
-            FacilityAnalystResult analystResult = pAnalyst.FindCriticalFacilitiesUpFromEdge(objIDs.ToArray(), objectidJSLK, true);
+            FacilityAnalystResult analystResult = pAnalyst.FindCriticalFacilitiesUpFromEdge(objIDs.ToArray(), objectidBaoGuan, true);
             ComsStatic.RecordsetDispose(rs);
 
             if (analystResult == null)
@@ -202,7 +202,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             }
 
             //判断阀门是否是目标阀门
-            rs = dv1.Query($"SmNodeID in ({string.Join(",", analystResult.Nodes)})", CursorType.Dynamic);
+            rs = dvNode.Query($"SmNodeID in ({string.Join(",", analystResult.Nodes)})", CursorType.Dynamic);
             uidgv.setUIDataGridView(rs.RecordsetToDataTable(), ",tz,fsw,xh,gg,cz,kj,dzms,bz,");
             ComsStatic.RecordsetDispose(rs);
             pAnalyst.Dispose();
