@@ -90,10 +90,10 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             pClick = MapControl.Map.PixelToMap(new System.Drawing.Point(e.X, e.Y));
             this.geoCircle = null;
 
-            GeoPoint geoPoint2 = new GeoPoint(pClick);
-            geoPoint2.Style = geoStyle_Red_Mark5mm;
+            GeoPoint geoPoint = new GeoPoint(pClick);
+            geoPoint.Style = geoStyle_Red_Mark5mm;
             MapControl.Map.TrackingLayer.Clear();
-            MapControl.Map.TrackingLayer.Add(geoPoint2, "jiedian");
+            MapControl.Map.TrackingLayer.Add(geoPoint, "jiedian");
             MapControl.Map.RefreshTrackingLayer();
         }
         public override void AfterClose()
