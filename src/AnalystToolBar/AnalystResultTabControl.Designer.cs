@@ -60,7 +60,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             this.Name = "AnalystResultTabControl";
             this.Text = "分析结果";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.YuJingAnalystResult_Load);
+            this.Load += new System.EventHandler(this.AnalystResultTabControl_Load);
             this.ResumeLayout(false);
 
         }

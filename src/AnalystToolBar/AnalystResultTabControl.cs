@@ -26,7 +26,7 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
         /// Each table in the set becomes its own tab, titled with the table's TableName, so tables
         /// should be named before the set is passed in.
         /// </summary>
-        private void YuJingAnalystResult_Load(object sender, EventArgs e)
+        private void AnalystResultTabControl_Load(object sender, EventArgs e)
         {
             TabPage tabAnalystResult;
             UIDataGridView gridControl;
