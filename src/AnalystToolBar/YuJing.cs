@@ -71,9 +71,9 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
             DataTable dt_超出年限 = dtNew.Clone();
             DataTable dt_无数据 = dtNew.Clone();
             DataTable dt_达到预警年限 = dtNew.Clone();
-            Dictionary<string, object> did = ComsStatic.getGuanXianPeiZhi("年限预警配置");
-            string s1 = "";
-            string s2 = "";
+            Dictionary<string, object> dic = ComsStatic.getGuanXianPeiZhi("年限预警配置");
+            string keyYujing = "";
+            string keyBiaozhun = "";
             int i_yujingnianxian = 0;
             int i_biaozhunnianxian = 0;
             foreach (DataRow dr in dtNew.Rows)
@@ -82,10 +82,10 @@ namespace SeldaTec.MapTools.Conditions.AnalystToolBar
                 i_biaozhunnianxian = 0;
                 // Configuration keys are built from the material value, e.g. material "PE" reads
                 // "PE_gxyjnx" and "PE_gxbznx".
-                s1 = dr["cz"].ToString() + "_gxyjnx";
-                s2 = dr["cz"].ToString() + "_gxbznx";
-                if (did.ContainsKey(s1)) i_yujingnianxian = ComsStatic.StringToInt(did[s1]);
-                if (did.ContainsKey(s2)) i_biaozhunnianxian = ComsStatic.StringToInt(did[s2]);
+                keyYujing = dr["cz"].ToString() + "_gxyjnx";
+                keyBiaozhun = dr["cz"].ToString() + "_gxbznx";
+                if (dic.ContainsKey(keyYujing)) i_yujingnianxian = ComsStatic.StringToInt(dic[keyYujing]);
+                if (dic.ContainsKey(keyBiaozhun)) i_biaozhunnianxian = ComsStatic.StringToInt(dic[keyBiaozhun]);
 
                 // A missing key or a value that converts to 0 both count as missing configuration,
                 // and such rows skip the date checks.
