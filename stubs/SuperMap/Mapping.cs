@@ -73,7 +73,7 @@ namespace SuperMap.Mapping
         public GeoRegion ClipRegion { get; set; }
 
         /// <summary>Draws the current view (bounds as shown) to an image file of the type; false when it can't be written (Mono's GDI+ reports that as a plain Exception).</summary>
-        public bool OutputMapToFile(string fileName, ImageType type, int dpi, Rectangle2D bounds, bool flag)
+        public bool OutputMapToFile(string fileName, ImageType type, int dpi, Rectangle2D bounds, bool isBackTransparent)
         {
             var control = (SuperMap.UI.MapControl)Control;
             try
@@ -98,7 +98,7 @@ namespace SuperMap.Mapping
         }
 
         /// <summary>One selection per layer that has selected records.</summary>
-        public Selection[] FindSelection(bool flag) => Layers.Select(l => l.Selection).Where(s => s.Count > 0).ToArray();
+        public Selection[] FindSelection(bool hasGeometrySelected) => Layers.Select(l => l.Selection).Where(s => s.Count > 0).ToArray();
     }
 
     public class Layers : IEnumerable<Layer>

@@ -135,7 +135,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
         /// The least-weight path joining the two edges, whatever the flow direction (closed edges are not
         /// passed): its edges from the start edge to the end edge and its nodes; null when they don't connect.
         /// </summary>
-        public FacilityAnalystResult FindPathFromEdges(int startEdgeId, int endEdgeId, string weightName, bool flag)
+        public FacilityAnalystResult FindPathFromEdges(int startEdgeId, int endEdgeId, string weightName, bool isUncertainDirectionValid)
         {
             Weigh(weightName);
             Edge start = edges.FirstOrDefault(e => e.ID == startEdgeId), end = edges.FirstOrDefault(e => e.ID == endEdgeId);
@@ -178,7 +178,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
         /// Walking against the flow from the edge, the first facility nodes met on each way upstream (their edges
         /// passed included); null when none is met.
         /// </summary>
-        public FacilityAnalystResult FindCriticalFacilitiesUpFromEdge(int[] facilityNodeIds, int edgeId, bool flag)
+        public FacilityAnalystResult FindCriticalFacilitiesUpFromEdge(int[] facilityNodeIds, int edgeId, bool isUncertainDirectionValid)
         {
             Edge burst = edges.FirstOrDefault(e => e.ID == edgeId);
             if (burst == null) return null;
