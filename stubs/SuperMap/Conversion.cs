@@ -120,7 +120,7 @@ namespace SuperMap.Data.Conversion
                 var attributes = new AttributesTable();
                 // DBF field names hold at most 10 characters: longer ones are cut, e.g. shape_length to shape_leng.
                 foreach (string f in fields) attributes.Add(f.Length > 10 ? f.Substring(0, 10) : f, empty.Contains(f) ? "" : r[f] == DBNull.Value ? null : r[f]);
-                return (IFeature)new NetTopologySuite.Features.Feature(dv.GetGeometry(r).Nts, attributes);
+                return new NetTopologySuite.Features.Feature(dv.GetGeometry(r).Nts, attributes);
             }).ToList();
             Shapefile.WriteAllFeatures(features, path);
         }
@@ -132,7 +132,7 @@ namespace SuperMap.Data.Conversion
         private static void WriteJson(DatasetVector dv, string path, List<DataRow> rows, List<string> fields)
         {
             Func<object, string> value = v => v == DBNull.Value ? "null"
-                : v is string || v is DateTime ? Json(Text(v is DateTime d ? (object)d.ToString("s") : v)) : Text(v);
+                : v is string || v is DateTime ? Json(Text(v is DateTime d ? d.ToString("s") : v)) : Text(v);
             var features = rows.Select(r => "{\"SmID\":" + r["SmID"] + string.Concat(fields.Select(f => "," + Json(f) + ":" + value(r[f])))
                 + ",\"geometry\":" + Json(dv.GetGeometry(r)?.Nts.AsText() ?? "") + "}");
             File.WriteAllText(path, "{\"name\":" + Json(dv.Name) + ",\"type\":" + Json(dv.Type.ToString()) + ",\"features\":[\n"

@@ -254,7 +254,7 @@ namespace SuperMap.Data
             {
                 SizeF size = BlockSize(p.Text, TextStyle.FontHeight);
                 double x = p.AnchorPoint.X, y = p.AnchorPoint.Y;
-                return (NtsGeometry)Factory.ToGeometry(new Envelope(x, x + size.Width, y, y + size.Height));
+                return Factory.ToGeometry(new Envelope(x, x + size.Width, y, y + size.Height));
             }).ToArray();
             NtsGeometry outline = Factory.CreateGeometryCollection(boxes);
             if (Angle != 0)

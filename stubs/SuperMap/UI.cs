@@ -163,7 +163,7 @@ namespace SuperMap.UI
             foreach (Point2D p in sketch) points.Add(p);
             Point2D first = sketch[0], last = sketch[sketch.Count - 1];
             double azimuth = (Math.Atan2(last.X - first.X, last.Y - first.Y) * 180 / Math.PI + 360) % 360;
-            SuperMap.Data.Geometry shape = Action == Action.CreateLine ? new GeoLine(points) : (SuperMap.Data.Geometry)new GeoRegion(points);
+            SuperMap.Data.Geometry shape = Action == Action.CreateLine ? new GeoLine(points) : new GeoRegion(points);
             sketch.Clear();
             Tracked?.Invoke(this, new TrackedEventArgs(shape, azimuth));
         }
