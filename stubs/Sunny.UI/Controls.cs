@@ -139,8 +139,8 @@ namespace Sunny.UI
             protected override void InsertItem(int index, object item)
             {
                 base.InsertItem(index, item);
-                int column = Math.Max(group.ColumnCount, 1), width = (group.Width - 10) / column;
-                var option = new RadioButton { Text = item.ToString(), AutoSize = true, Location = new Point(8 + index % column * width, 32 + index / column * 28) };
+                int columns = Math.Max(group.ColumnCount, 1), width = (group.Width - 10) / columns;
+                var option = new RadioButton { Text = item.ToString(), AutoSize = true, Location = new Point(8 + index % columns * width, 32 + index / columns * 28) };
                 option.CheckedChanged += (s, e) => { if (option.Checked) group.ValueChanged?.Invoke(group, IndexOf(item), item.ToString()); };
                 group.Controls.Add(option);
             }
