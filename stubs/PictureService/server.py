@@ -29,7 +29,7 @@ def stored(name):
 
 
 class Handler(BaseHTTPRequestHandler):
-    def picture(self, body):
+    def picture(self, with_body):
         url = urlparse(self.path)
         path = stored(url.path[len('/uploadImg/'):]) if url.path.startswith('/uploadImg/') else None
         if path is None or not os.path.isfile(path):
@@ -41,7 +41,7 @@ class Handler(BaseHTTPRequestHandler):
         self.send_header('Content-Type', 'image/png' if data[:4] == b'\x89PNG' else 'image/jpeg')
         self.send_header('Content-Length', str(len(data)))
         self.end_headers()
-        if body:
+        if with_body:
             self.wfile.write(data)
 
     def do_GET(self):
