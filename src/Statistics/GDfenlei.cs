@@ -54,9 +54,9 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             List<string> fieldList = new List<string>();
             foreach (Control item in groupBox2.Controls)
             {
-                var a = item as UICheckBox;
-                if (a.Checked)
-                    fieldList.Add(a.Name);
+                var checkBox = item as UICheckBox;
+                if (checkBox.Checked)
+                    fieldList.Add(checkBox.Name);
             }
             if (fieldList.Count==0)
             {
