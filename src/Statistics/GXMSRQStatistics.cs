@@ -53,7 +53,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
         {
             // Both dates are sent as text, and BETWEEN includes both ends. In a custom .NET
             // format, the '/' is replaced by the current culture's date separator.
-            string str = string.Format(" MSRQ BETWEEN '{0}' AND '{1}' ", dpRQStart.Value.ToString("yyyy/MM/dd"), dpRQEnd.Value.ToString("yyyy/MM/dd"));
+            string filter = string.Format(" MSRQ BETWEEN '{0}' AND '{1}' ", dpRQStart.Value.ToString("yyyy/MM/dd"), dpRQEnd.Value.ToString("yyyy/MM/dd"));
             DataTable dt = new DataTable();
             dt.Columns.Add("埋设日期");
             dt.Columns.Add("查询结果");
@@ -66,7 +66,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             drCount["埋设日期"] = "数量";
 
             //统计
-            SuperMap.Data.Recordset records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, str);
+            SuperMap.Data.Recordset records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, filter);
 
             // 注：长度是以当前数据集的单位设置而定。
             drLength["查询结果"] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
