@@ -212,13 +212,13 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             uicbxFields.Items.Clear();
             uicbxTongji.Items.Clear();
             //将数据集对应属性表内字段名称添加到字段组合框内，供生成条件的字段选择操作使用
-            foreach (FieldInfo item1 in dv.FieldInfos)
+            foreach (FieldInfo field in dv.FieldInfos)
             {
                 //过滤掉设定为隐藏的字段以及系统字段
-                if (ComsStatic.HideEnableTag.Contains("," + item1.Name.ToLower() + ",") || item1.IsSystemField)
+                if (ComsStatic.HideEnableTag.Contains("," + field.Name.ToLower() + ",") || field.IsSystemField)
                     continue;
-                uicbxFields.Items.Add(new DoListItem(item1.Name, item1.Caption));
-                uicbxTongji.Items.Add(new DoListItem(item1.Name, item1.Caption));
+                uicbxFields.Items.Add(new DoListItem(field.Name, field.Caption));
+                uicbxTongji.Items.Add(new DoListItem(field.Name, field.Caption));
             }
             // Setting index 0 raises uicbxFields_SelectedIndexChanged, which refills the value
             // list; it fails if every field was filtered out.
