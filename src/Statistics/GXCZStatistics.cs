@@ -52,16 +52,16 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             // Each checked value becomes one column, named by its own text, in the order the list
             // reports it.
             List<string> list = new List<string>();
-            foreach (string line in clb.CheckedItems)
+            foreach (string material in clb.CheckedItems)
             {
-                list.Add(line);
+                list.Add(material);
             }
 
             DataTable dt = new DataTable();
             dt.Columns.Add("材质");
-            foreach (string line in list.ToArray())
+            foreach (string material in list.ToArray())
             {
-                dt.Columns.Add(line);
+                dt.Columns.Add(material);
             }
 
             //长度
@@ -73,11 +73,11 @@ namespace SeldaTec.MapTools.Conditions.Statistics
 
             SuperMap.Data.Recordset records = null;
 
-            foreach (string line in list.ToArray())
+            foreach (string material in list.ToArray())
             {
                 ComsStatic.RecordsetDispose(records);
                 //统计
-                if (line == "未知")
+                if (material == "未知")
                 {
                     records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, " cz is null");
                 }
@@ -85,12 +85,12 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                 {
                     // Single quotes are doubled so that a value containing one stays inside the
                     // SQL literal, e.g. a'b becomes 'a''b'.
-                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, String.Format(" cz='{0}'", line.Replace("'", "''")));
+                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, String.Format(" cz='{0}'", material.Replace("'", "''")));
                 }
 
                 // 注：长度是以当前数据集的单位设置而定。
-                drLength[line] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
-                drCount[line] = records.RecordCount;
+                drLength[material] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
+                drCount[material] = records.RecordCount;
             }
             //释放
             ComsStatic.RecordsetDispose(records);

@@ -50,16 +50,16 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             // Each checked location becomes one column, named by its own text, in the order the
             // list reports it.
             List<string> list = new List<string>();
-            foreach (string line in clb.CheckedItems)
+            foreach (string location in clb.CheckedItems)
             {
-                list.Add(line);
+                list.Add(location);
             }
 
             DataTable dt = new DataTable();
             dt.Columns.Add("所在位置");
-            foreach (string line in list.ToArray())
+            foreach (string location in list.ToArray())
             {
-                dt.Columns.Add(line);
+                dt.Columns.Add(location);
             }
 
             //长度
@@ -71,11 +71,11 @@ namespace SeldaTec.MapTools.Conditions.Statistics
 
             SuperMap.Data.Recordset records = null;
 
-            foreach (string line in list.ToArray())
+            foreach (string location in list.ToArray())
             {
                 ComsStatic.RecordsetDispose(records);
                 //统计
-                if (line == "未知")
+                if (location == "未知")
                 {
                     records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, " dzms is null");
                 }
@@ -83,12 +83,12 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                 {
                     // Single quotes are doubled so that a location containing one stays inside the
                     // SQL literal, e.g. a'b becomes 'a''b'.
-                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, String.Format(" dzms='{0}'", line.Replace("'", "''")));
+                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, String.Format(" dzms='{0}'", location.Replace("'", "''")));
                 }
 
                 // 注：长度是以当前数据集的单位设置而定。
-                drLength[line] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
-                drCount[line] = records.RecordCount;
+                drLength[location] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
+                drCount[location] = records.RecordCount;
             }
             dt.Rows.Add(drLength);
             dt.Rows.Add(drCount);

@@ -51,16 +51,16 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             // Each checked diameter becomes one column, named by its own text, in the order the
             // list reports it.
             List<string> list = new List<string>();
-            foreach (string line in clb.CheckedItems)
+            foreach (string diameter in clb.CheckedItems)
             {
-                list.Add(line);
+                list.Add(diameter);
             }
 
             DataTable dt = new DataTable();
             dt.Columns.Add("管径");
-            foreach (string line in list.ToArray())
+            foreach (string diameter in list.ToArray())
             {
-                dt.Columns.Add(line);
+                dt.Columns.Add(diameter);
             }
 
             //长度
@@ -72,11 +72,11 @@ namespace SeldaTec.MapTools.Conditions.Statistics
 
             SuperMap.Data.Recordset records = null;
 
-            foreach (string line in list.ToArray())
+            foreach (string diameter in list.ToArray())
             {
                 ComsStatic.RecordsetDispose(records);
                 //统计
-                if (line == "未知")
+                if (diameter == "未知")
                 {
                     records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, " gj is null");
                 }
@@ -84,12 +84,12 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                 {
                     // The diameter is compared as quoted text, and single quotes are doubled so
                     // the literal stays closed, e.g. a'b becomes 'a''b'.
-                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, String.Format(" gj='{0}'", line.Replace("'", "''")));
+                    records = ComsStatic.QueryRecordset(ComsStatic.gsGuanXian, String.Format(" gj='{0}'", diameter.Replace("'", "''")));
                 }
 
                 // 注：长度是以当前数据集的单位设置而定。
-                drLength[line] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
-                drCount[line] = records.RecordCount;
+                drLength[diameter] = Math.Round(records.Statistic("cd", SuperMap.Data.StatisticMode.Sum), 2);
+                drCount[diameter] = records.RecordCount;
             }
             dt.Rows.Add(drLength);
             dt.Rows.Add(drCount);
