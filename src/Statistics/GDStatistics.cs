@@ -99,12 +99,12 @@ namespace SeldaTec.MapTools.Conditions.Statistics
             {
                 resultDT.Columns["zfl"].Caption = "主分类:附属物";
                 resultDT.Columns["cfl"].Caption = "次分类:特征";
-                foreach (string item in fsws.ToArray())
+                foreach (string fsw in fsws.ToArray())
                 {
                     // The label 未知 stands for records whose fsw is null, so it becomes an IS NULL
                     // test rather than an equality. Other values have single quotes doubled so
                     // they stay inside the SQL string literal.
-                    fswFilter = item == "未知" ? " fsw is null " : string.Format(" fsw='{0}' ", item.Replace("'", "''"));
+                    fswFilter = fsw == "未知" ? " fsw is null " : string.Format(" fsw='{0}' ", fsw.Replace("'", "''"));
                     foreach (string tz in tzs.ToArray())
                     {
                         DataRow newRow = resultDT.NewRow();
@@ -117,7 +117,7 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                         MapBasic.ComsStatic.RecordsetDispose(recordset);
                         recordset = dv.Query(queryParameter);
                         //最终拼装统计结果
-                        newRow[0] = item;
+                        newRow[0] = fsw;
                         newRow[1] = tz;
                         newRow[2] = recordset.RecordCount;
                         resultDT.Rows.Add(newRow); // 加入到统计结果表里
@@ -126,11 +126,11 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                     // itself. Its filter picks only this group's rows, because earlier groups are
                     // already in the table. With fsws {A,B} and tzs {X,Y} the rows are A/X, A/Y,
                     // "A" 合计, B/X, B/Y, "B" 合计, which is fsws × (tzs + 1) = 6.
-                    var hjCount = resultDT.Compute(" SUM(slg) ", string.Format("zfl='{0}'", item.Replace("'", "''")));
+                    var hjCount = resultDT.Compute(" SUM(slg) ", string.Format("zfl='{0}'", fsw.Replace("'", "''")));
                     var newHJRow = resultDT.NewRow();
                     // The subtotal's zfl is the quoted name plus 合计, so later zfl filters do not
                     // match it. Its cfl stays empty.
-                    newHJRow[0] = string.Format("\"{0}\" 合计", item);
+                    newHJRow[0] = string.Format("\"{0}\" 合计", fsw);
                     newHJRow[2] = hjCount;
                     resultDT.Rows.Add(newHJRow);
                 }
@@ -144,16 +144,16 @@ namespace SeldaTec.MapTools.Conditions.Statistics
                     // This mirrors the fsw-first branch with the two fields swapped. The counts
                     // are the same, only the grouping and row order differ.
                     tzFilter = tz == "未知" ? " tz is null " : string.Format(" tz='{0}' ", tz.Replace("'", "''"));
-                    foreach (string item in fsws.ToArray())
+                    foreach (string fsw in fsws.ToArray())
                     {
                         DataRow newRow = resultDT.NewRow();
-                        fswFilter = item == "未知" ? string.Format(" {0} AND fsw is null ", tzFilter) : string.Format("{0} AND fsw='{1}'", tzFilter, item.Replace("'", "''"));
+                        fswFilter = fsw == "未知" ? string.Format(" {0} AND fsw is null ", tzFilter) : string.Format("{0} AND fsw='{1}'", tzFilter, fsw.Replace("'", "''"));
                         queryParameter.AttributeFilter = fswFilter;
                         MapBasic.ComsStatic.RecordsetDispose(recordset);
                         recordset = dv.Query(queryParameter);
                         //最终拼装统计结果
                         newRow[0] = tz;
-                        newRow[1] = item;
+                        newRow[1] = fsw;
                         newRow[2] = recordset.RecordCount;
                         resultDT.Rows.Add(newRow); // 加入到统计结果表里
                     }
